@@ -1,0 +1,269 @@
+using System.Reflection;
+using Language.Model;
+
+namespace Language.Services;
+
+public class DataService
+{
+    private int level;
+    private int chapter;
+    private int lesson;
+
+    public DataService(int pLevel, int pChapter, int pLesson)
+    {
+        level = pLevel;
+        chapter = pChapter;
+        lesson = pLesson;
+    }
+
+    public async Task ReadDefaultData()
+    {
+        try
+        {
+            // These values are set before the defaults file is read, so they remain in place when
+            // the file fails to load or has no row for the local language.
+            Global.LocalLanguage = "English";
+            Global.ForeignLanguage = "Unknown";
+            Global.Menu = "Menu";
+            Global.Introduction = "Introduction";
+            Global.Next = "";
+            Global.Check = "";
+            Global.Good = "";
+            Global.Wrong = "";
+            Global.TheWord = "";
+            Global.Translate = "";
+            Global.SectionLevel = "Level";
+            Global.Chapters = "Chapters";
+            Global.Lessons = "Lessons";
+            Global.Quit = "Quit";
+            Global.Utility = "Utility";
+            Global.Config = "Configuration";
+
+            using StringReader strReader = new StringReader(Global.ReadFromZipfile(Global.FilenameDefaults));
+            string? line = strReader.ReadLine();
+            while (line != null)
+            {
+                string[] temp = line.Split('$');
+                // Only rows with exactly 49 fields are used; any other row is logged and skipped,
+                // so a row with one field more or less changes none of these values.
+                if (temp.Length == 49)
+                {
+                    int language = Convert.ToInt32(temp[0]);
+                    if (language == Global.ForeignLanguageID)
+                    {
+                        Global.ForeignLanguage = temp[1];
+                        Global.IndefiniteArticleMale = temp[2];
+                        Global.IndefiniteArticleFemale = temp[3];
+                        Global.IndefiniteArticleNeutral = temp[4];
+                        Global.DefiniteArticleMale = temp[5];
+                        Global.DefiniteArticleFemale = temp[6];
+                        Global.DefiniteArticleNeutral = temp[7];
+                        Global.Pronoun1 = temp[8];
+                        Global.Pronoun2 = temp[9];
+                        Global.Pronoun3 = temp[10];
+                        Global.Pronoun4 = temp[11];
+                        Global.Pronoun5 = temp[12];
+                        Global.Pronoun6 = temp[13];
+                    }
+                    // A row whose id equals both language ids fills both blocks, because the two
+                    // checks are independent ifs rather than else-if.
+                    if (language == Global.LocalLanguageID)
+                    {
+                        Global.LocalLanguage = temp[1];
+                        Global.Language = temp[26];
+                        Global.Menu = temp[27];
+                        Global.Introduction = temp[28];
+                        Global.Next = temp[29];
+                        Global.Check = temp[30];
+                        Global.Good = temp[31];
+                        Global.Wrong = temp[32];
+                        Global.TheWord = temp[33];
+                        Global.Translate = temp[34];
+                        Global.SectionLevel = temp[35];
+                        Global.Chapters = temp[36];
+                        Global.Lessons = temp[37];
+                        Global.Quit = temp[38];
+                        Global.Utility = temp[39];
+                        Global.Basic = temp[40];
+                        Global.ManualDescription = temp[41];
+                        Global.Config = temp[42];
+                        Global.Send = temp[43];
+                        Global.Subject = temp[44];
+                        Global.Comment = temp[45];
+                        Global.Error = temp[46];
+                        Global.Information = temp[47];
+                        Global.Play = "Play";
+                    }
+                }
+                else DataFiles.WriteError(MethodBase.GetCurrentMethod().Name, $"Default wrong length {temp.Length}");
+                line = strReader.ReadLine();
+            }
+        }
+        catch (Exception e) { DataFiles.WriteError(MethodBase.GetCurrentMethod().Name, e.Message); }
+    }
+
+    public async Task ReadConfigData()
+    {
+        try
+        {
+            Global.DatabaseVersion = "unknown";
+            string[] temp = Global.ReadFromZipfile(Global.FilenameConfig).Split('$');
+            // The file is one line split on '$' into exactly six fields; field 0 and field 5 are
+            // not read. With any other count the ids keep their earlier values and the version
+            // stays "unknown".
+            if (temp.Length == 6)
+            {
+                // The defaults readers compare rows against LocalLanguageID and ForeignLanguageID,
+                // so this method must run before them.
+                Global.ProgramType = Convert.ToInt32(temp[1]);
+                Global.LocalLanguageID = Convert.ToInt32(temp[2]);
+                Global.ForeignLanguageID = Convert.ToInt32(temp[3]);
+                Global.DatabaseVersion = temp[4];
+            }
+        }
+        catch (Exception e) { DataFiles.WriteError(MethodBase.GetCurrentMethod().Name, e.Message); }
+    }
+
+    public async Task ReadLessonsInGlobal(DataStoreLessons dataStoreLessons)
+    {
+        try
+        {
+            foreach (var s in await dataStoreLessons.GetItemsAsync(false))
+            {
+                switch (s.Id)
+                {
+                    case 1: Global.LessonExplication = s.Local; break;
+                    case 2: Global.LessonPronunciation = s.Local; break;
+                    case 3: Global.LessonGrammar = s.Local; break;
+                    case 4: Global.LessonDictionary = s.Local; break;
+                    case 5: Global.LessonVerbs = s.Local; break;
+                    case 6: Global.LessonRecognize = s.Local; break;
+                    case 7: Global.LessonSentence = s.Local; break;
+                    case 8: Global.LessonMakeSentence = s.Local; break;
+                    case 9: Global.LessonCombine = s.Local; break;
+                    // The case order does not matter; each lesson id maps to one field, and ids
+                    // outside 1 to 13 are ignored.
+                    case 11: Global.LessonVerbSentence = s.Local; break;
+                    case 10: Global.LessonGrammarSentence = s.Local; break;
+                    case 12: Global.LessonSpelling = s.Local; break;
+                    case 13: Global.LessonStory = s.Local; break;
+                }
+            }
+        }
+        catch (Exception e) { }
+    }
+
+    public async Task ReadTextInGlobal(DataStoreText dataStoreText)
+    {
+        try
+        {
+            foreach (var s in await dataStoreText.GetItemsAsync(false))
+            {
+                // Only part 1 is used; if several items have part 1, the last one read wins.
+                if (s.PartId == 1)
+                {
+                    Global.AboutTitle = s.Title;
+                    Global.AboutIntro = s.Content;
+                    Global.AboutExtra = s.Extra;
+                    Global.AboutButton = s.Button;
+                }
+            }
+        }
+        catch (Exception e) { }
+    }
+    
+    public async Task FillListDefaultData()
+    {
+        try
+        {
+            Global.itemsDef = new List<ModelDictionary>();
+            string indefArtMale = "", indefArtFemale = "", indefArtNeut = "", 
+                x1 = "", x2= "", x3= "", x4= "", x5= "", x6= "";
+            string defArtMale = "", defArtFemale = "", defArtNeut = "", 
+                y1 = "", y2= "", y3= "", y4= "", y5= "", y6= "";
+            string z1 = "", z2 = "", z3 = "", z4 = "", z5 = "", z6 = "";
+
+            using StringReader strReader = new StringReader(Global.ReadFromZipfile(Global.FilenameDefaults));
+            string? line = strReader.ReadLine();
+            while (line != null)
+            {
+                string[] temp = line.Split('$');
+                // This test expects 48 fields, while the row check in ReadDefaultData expects 49,
+                // so a given defaults row is taken by at most one of the two readers.
+                if (temp.Length == 48)
+                {
+                    int language = Convert.ToInt32(temp[0]);
+                    if (language == Global.ForeignLanguageID)
+                    {
+                        indefArtMale = temp[2];
+                        indefArtFemale = temp[3];
+                        indefArtNeut = temp[4];
+                        defArtMale = temp[5];
+                        defArtFemale = temp[6];
+                        defArtNeut = temp[7];
+                        x1 = temp[8];
+                        x2 = temp[9];
+                        x3 = temp[10];
+                        x4 = temp[11];
+                        x5 = temp[12];
+                        x6 = temp[13];
+                    }
+                    if (language == Global.LocalLanguageID)
+                    {
+                        // For the local language the articles are read into z and the pronouns
+                        // into y, while the foreign row fills indefArt, defArt and x; the pairs
+                        // below match them by position.
+                        z1 = temp[2];
+                        z2 = temp[3];
+                        z3 = temp[4];
+                        z4 = temp[5];
+                        z5 = temp[6];
+                        z6 = temp[7];
+                        y1 = temp[8];
+                        y2 = temp[9];
+                        y3 = temp[10];
+                        y4 = temp[11];
+                        y5 = temp[12];
+                        y6 = temp[13];
+                    }
+                }
+                else DataFiles.WriteError(MethodBase.GetCurrentMethod().Name, $"Default wrong length {temp.Length}");
+                line = strReader.ReadLine();
+            }
+            
+            // The six article pairs come first, then the six pronoun pairs, always twelve entries;
+            // fields that no row filled stay as empty strings.
+            AddItemDefData(z1, indefArtMale);
+            AddItemDefData(z2, indefArtFemale);
+            AddItemDefData(z3, indefArtNeut);
+            AddItemDefData(z4, defArtMale);
+            AddItemDefData(z5, defArtFemale);
+            AddItemDefData(z6, defArtNeut);
+            AddItemDefData(y1, x1);
+            AddItemDefData(y2, x2);
+            AddItemDefData(y3, x3);
+            AddItemDefData(y4, x4);
+            AddItemDefData(y5, x5);
+            AddItemDefData(y6, x6);
+        }
+        catch (Exception e) { DataFiles.WriteError(MethodBase.GetCurrentMethod().Name, e.Message); }
+    }
+    
+    /// <summary>
+    /// Appends to Global.itemsDef, so FillListDefaultData must create that list before any call.
+    /// </summary>
+    public void AddItemDefData(string local, string foreign)
+    {
+        ModelDictionary def = new ModelDictionary();
+        def.Local = local;
+        def.Foreign = foreign;
+        Global.itemsDef.Add(def);
+    }
+    
+    public string LevelDescription()
+    {
+        return $"Niveau {level}";
+    }
+
+
+}

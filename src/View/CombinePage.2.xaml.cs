@@ -1,0 +1,40 @@
+using Language.ViewModel;
+using Language.Common;
+using Language.ViewModel.Base;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Shapes;
+using Plugin.Maui.Audio;
+using System.IO.Compression;
+
+namespace Language.View
+{
+    public partial class CombinePage : ContentPage
+    {
+        /// <summary>
+        /// Each number must match a pair of view-model properties named LineNPoints and
+        /// LineNVisible; a number without both properties leaves that line's binding unresolved.
+        /// </summary>
+        private static readonly int[] BoundLineNumbers =
+        {
+            36,
+            41, 42, 43, 44, 45, 46,
+            51, 52, 53, 54, 55, 56,
+            61, 62, 63, 64, 65
+        };
+
+        /// <summary>
+        /// Lazy iterator: each enumeration builds new Polyline instances, so enumerate once and
+        /// keep the result.
+        /// </summary>
+        private static IEnumerable<Polyline> CreateBoundLines()
+        {
+            foreach (int number in BoundLineNumbers)
+            {
+                var line = new Polyline();
+                line.SetBinding(Polyline.PointsProperty, $"Line{number}Points");
+                line.SetBinding(VisualElement.IsVisibleProperty, $"Line{number}Visible");
+                yield return line;
+            }
+        }
+    }
+}

@@ -1,0 +1,151 @@
+using CommunityToolkit.Mvvm.ComponentModel;
+using CommunityToolkit.Mvvm.Input;
+using Language.Model;
+using Language.Services;
+using System.Collections.ObjectModel;
+using System.Reflection;
+
+namespace Language.ViewModel
+{
+    [QueryProperty(nameof(ChapterTitle), "ChapterTitle")]
+    [QueryProperty("LessonExplication", "LessonExplication")]
+    [QueryProperty(nameof(Level), nameof(Level))]
+    [QueryProperty(nameof(Chapter), nameof(Chapter))]
+
+    public partial class LessonViewModel : BaseViewModel
+    {
+        /// <summary>
+        /// Lessons are filtered against menu entries, so a lesson appears only if the menu links it
+        /// to this level and chapter.
+        /// </summary>
+        DataStoreLessons dataStoreLessons;
+        DataStoreMenu dataStoreMenu;
+
+        [ObservableProperty] bool isRefreshing;
+        [ObservableProperty] int level;
+        [ObservableProperty] int chapter;
+        [ObservableProperty] string chapterTitle;
+        public ObservableCollection<ModelLesson> Items { get; } = new ObservableCollection<ModelLesson>();
+
+        public LessonViewModel(DataStoreMenu dataStoreMenu, DataStoreLessons dataStoreLessons)
+        {
+            this.dataStoreMenu = dataStoreMenu;
+            this.dataStoreLessons = dataStoreLessons;
+            Title = Global.Lessons;
+            LocalLanguage = Global.LocalLanguage;
+            ForeignLanguage = Global.ForeignLanguage;
+        }
+
+        [RelayCommand]
+        async Task GetItemsAsync()
+        {
+            if (IsBusy)
+                return;
+
+            try
+            {
+                Items.Clear();
+                var listMenu = await dataStoreMenu.GetItemsAsync(false);
+                var itemsLessons = await dataStoreLessons.GetItemsAsync(true);
+                // Menu entries for the current level and chapter. Each one's Lesson field holds
+                // the Id of a lesson offered there.
+                var foundLessions = listMenu.Where(s => s.Level == Level && s.Chapter == Chapter).ToList();
+                // Items follow the order of itemsLessons, not the menu order. Duplicate menu
+                // entries still add a lesson only once.
+                foreach (var item in itemsLessons)
+                {
+                    ModelMenu exists = foundLessions.FirstOrDefault(x => x.Lesson == item.Id);
+                    if (exists != null)
+                        Items.Add(item);
+                }
+            }
+            catch (Exception ex)
+            {
+                // Failures are only logged, so the list stays empty or partly filled and no alert
+                // is shown.
+                DataFiles.WriteError(MethodBase.GetCurrentMethod().Name, ex.Message);
+            }
+            finally
+            {
+                IsBusy = false;
+                IsRefreshing = false;
+            }
+        }
+        /// <summary>
+        /// A new Chapter from navigation raises IsRefreshing, which triggers GetItemsAsync through
+        /// the refresh binding.
+        /// </summary>
+        partial void OnChapterChanged(int value)
+        {
+            IsRefreshing = true;
+        }
+
+        [RelayCommand]
+        async Task TabItem(ModelLesson item)
+        {
+            if (item == null)
+                return;
+
+            // Level and Chapter are also written to Global so that pages reached without these
+            // query values can still read them.
+            Global.Level = Level;
+            Global.Chapter = Chapter;
+            // The lesson Id is passed as Model, so VerbSentencePage can tell Präsens (10) from
+            // Perfekt (11).
+            int model = item.Id;
+            // Each Id maps to one page. Unknown Ids do nothing.
+            switch (item.Id)
+            {
+                case 1:  // Erklärung
+                    await Shell.Current.GoToAsync($"{nameof(ExplicationPage)}?{nameof(ExplicationViewModel.Level)}={Level}&{nameof(ExplicationViewModel.Chapter)}={Chapter}&{nameof(ExplicationViewModel.Lesson)}={item.Id}");
+                    break;
+                case 2:   // Aussprache
+                    // ChapterTitle and LocalExplication are put into the query as they are,
+                    // without escaping, so an "&" or "=" inside them would split the value.
+                    await Shell.Current.GoToAsync($"{nameof(PronunciationPage)}?{nameof(PronunciationViewModel.ChapterTitle)}={ChapterTitle}&{nameof(PronunciationViewModel.LessonExplication)}={item.LocalExplication}&");
+                    break;
+                case 3:   // Grammatik
+                    await Shell.Current.GoToAsync($"{nameof(GrammarPage)}?{nameof(GrammarViewModel.Level)}={Level}&{nameof(GrammarViewModel.Chapter)}={Chapter}");
+                    break;
+                case 4:  // Wörterbuch
+                    await Shell.Current.GoToAsync($"{nameof(DictionaryPage)}?{nameof(DictionaryViewModel.ChapterTitle)}={ChapterTitle}&{nameof(DictionaryViewModel.LessonExplication)}={item.LocalExplication}&{nameof(DictionaryViewModel.Level)}={Level}&{nameof(DictionaryViewModel.Chapter)}={Chapter}");
+                    break;
+                case 5:  // Verben
+                    await Shell.Current.GoToAsync($"{nameof(VerbsPage)}?{nameof(VerbViewModel.ChapterTitle)}={ChapterTitle}&{nameof(VerbViewModel.LessonExplication)}={item.LocalExplication}&{nameof(VerbViewModel.Level)}={Level}&{nameof(VerbViewModel.Chapter)}={Chapter}");
+                    break;
+                case 6:  // Erkennung
+                    await Shell.Current.GoToAsync($"{nameof(RecognizePage)}?{nameof(RecognizeViewModel.ChapterTitle)}={ChapterTitle}&{nameof(RecognizeViewModel.LessonExplication)}={item.LocalExplication}&{nameof(RecognizeViewModel.Level)}={Level}&{nameof(RecognizeViewModel.Chapter)}={Chapter}");
+                    break;
+                case 7:  // Sätze
+                    await Shell.Current.GoToAsync($"{nameof(SentencePage)}?{nameof(SentenceViewModel.ChapterTitle)}={ChapterTitle}&{nameof(SentenceViewModel.LessonExplication)}={item.LocalExplication}&{nameof(SentenceViewModel.Level)}={Level}&{nameof(SentenceViewModel.Chapter)}={Chapter}");
+                    break;
+                case 8:  // Sätze bilden
+                    await Shell.Current.GoToAsync($"{nameof(MakeSentencePage)}?{nameof(MakeSentenceViewModel.ChapterTitle)}={ChapterTitle}&{nameof(MakeSentenceViewModel.LessonExplication)}={item.LocalExplication}&{nameof(MakeSentenceViewModel.Level)}={Level}&{nameof(MakeSentenceViewModel.Chapter)}={Chapter}");
+                    break;
+                case 9:  // Kombination
+                    await Shell.Current.GoToAsync($"{nameof(CombinePage)}?{nameof(CombineViewModel.ChapterTitle)}={ChapterTitle}&{nameof(CombineViewModel.LessonExplication)}={item.LocalExplication}&{nameof(CombineViewModel.Level)}={Level}&{nameof(CombineViewModel.Chapter)}={Chapter}");
+                    break;
+                // Ids 10 and 11 open the same page and differ only in the Model value.
+                case 11:  // Perfekt
+                    await Shell.Current.GoToAsync($"{nameof(VerbSentencePage)}?{nameof(VerbSentenceViewModel.ChapterTitle)}={ChapterTitle}&{nameof(VerbSentenceViewModel.LessonExplication)}={item.LocalExplication}&{nameof(VerbSentenceViewModel.Level)}={Level}&{nameof(VerbSentenceViewModel.Chapter)}={Chapter}&{nameof(VerbSentenceViewModel.Model)}={model}");
+                    break;
+                case 10:  // Präsens
+                    await Shell.Current.GoToAsync($"{nameof(VerbSentencePage)}?{nameof(VerbSentenceViewModel.ChapterTitle)}={ChapterTitle}&{nameof(VerbSentenceViewModel.LessonExplication)}={item.LocalExplication}&{nameof(VerbSentenceViewModel.Level)}={Level}&{nameof(VerbSentenceViewModel.Chapter)}={Chapter}&{nameof(VerbSentenceViewModel.Model)}={model}");
+                    break;
+                case 12:  // Spelling
+                    await Shell.Current.GoToAsync($"{nameof(SpellingPage)}?{nameof(SpellingViewModel.Level)}={Level}&{nameof(SpellingViewModel.Chapter)}={Chapter}");
+                    break;
+                case 13: // Story
+                    await Shell.Current.GoToAsync($"{nameof(StoryPage)}?{nameof(StoryViewModel.Level)}={Level}&{nameof(StoryViewModel.Chapter)}={Chapter}");
+                    break;
+                default:
+                    break;
+
+            }
+
+            // This clears IsBusy even though this method never sets it, so it may release a load
+            // that is still running.
+            IsBusy = false;
+        }
+    }
+}
