@@ -14,7 +14,7 @@ namespace Language;
 /// keeps the activity and its open screen.
 /// </summary>
 [Activity(Theme = "@style/Maui.SplashTheme", MainLauncher = true, LaunchMode = LaunchMode.SingleTask, ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation | ConfigChanges.UiMode | ConfigChanges.ScreenLayout | ConfigChanges.SmallestScreenSize | ConfigChanges.Density)]
-public class MainActivity : MauiAppCompatActivity {
+public partial class MainActivity : MauiAppCompatActivity {
     /// <summary>
     /// Static event: handlers must unsubscribe themselves, or the activity will keep them alive.
     /// </summary>

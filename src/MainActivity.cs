@@ -5,11 +5,10 @@ using Android.OS;
 namespace Language
 {
     /// <summary>
-    /// Listed config changes are handled without recreating the activity, so rotating or resizing
-    /// keeps the running MAUI window and page state.
+    /// The activity's attribute, with the SingleTask launch mode that OnNewIntent relies on, is in
+    /// MainActivity.2.cs.
     /// </summary>
-    [Activity(Theme = "@style/Maui.SplashTheme", MainLauncher = true, LaunchMode = LaunchMode.SingleTop, ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation | ConfigChanges.UiMode | ConfigChanges.ScreenLayout | ConfigChanges.SmallestScreenSize | ConfigChanges.Density)]
-    public class MainActivity : MauiAppCompatActivity
+    public partial class MainActivity : MauiAppCompatActivity
     {
     }
 }

@@ -38,6 +38,13 @@ public class Global
         Spelling = 12,
         Story = 13
     }
+    /// <summary>
+    /// ProgramType values: the basic course is 2, as AppShell shows.
+    /// </summary>
+    public static class Type
+    {
+        public const int Basic = 2;
+    }
     private readonly IAudioManager? audioManager;
     public static string? ProgramVersion { get; set; }
     public static string? DatabaseVersion { get; set; }

@@ -1,6 +1,4 @@
 using Language.ViewModel;
-using Language.Common;
-using Language.ViewModel.Base;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Shapes;
 using Plugin.Maui.Audio;

@@ -5,12 +5,6 @@ namespace Language.View;
 
 public partial class CombinePage : ContentPage
 {
-    public CombinePage(CombineViewModel viewModel)
-    {
-        InitializeComponent();
-        BindingContext = viewModel;
-    }
-
     /// <summary>
     /// The line is added to the grid after the word stack, so it draws on top of it;
     /// InputTransparent lets taps reach the buttons beneath.

@@ -1,4 +1,3 @@
-using Language.Custom;
 using Language.ViewModel;
 namespace Language.View;
 

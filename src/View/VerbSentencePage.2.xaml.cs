@@ -8,6 +8,9 @@ namespace Language.View;
 [Microsoft.Maui.Controls.Xaml.XamlCompilationAttribute(Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
 public partial class VerbSentencePage : Microsoft.Maui.Controls.ContentPage
 {
+    [System.CodeDom.Compiler.GeneratedCode("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
+    private Label lbl;
+
     [System.Diagnostics.CodeAnalysis.MemberNotNull("lbl")]
     [System.CodeDom.Compiler.GeneratedCode("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
     private void InitializeComponent()

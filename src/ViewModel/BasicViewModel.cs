@@ -69,19 +69,19 @@ public partial class BasicViewModel : BaseViewModel
         {
             case 2:
                 // Only the title and introduction are passed; this page gets no level or chapter.
-                await Shell.Current.GoToAsync($"{nameof(PronunciationPage)}?{nameof(PronunciationPage.ChapterTitle)}={_localTitle}&{nameof(PronunciationPage.LessonExplication)}={item.LocalIntro}");
+                await Shell.Current.GoToAsync($"{nameof(PronunciationPage)}?{nameof(PronunciationViewModel.ChapterTitle)}={_localTitle}&{nameof(PronunciationViewModel.LessonExplication)}={item.LocalIntro}");
                 break;
             case 1:
-                await Shell.Current.GoToAsync($"{nameof(GrammarPage)}?{nameof(GrammarPage.Level)}={_level}&{nameof(GrammarPage.Chapter)}={_chapter}");
+                await Shell.Current.GoToAsync($"{nameof(GrammarPage)}?{nameof(GrammarViewModel.Level)}={_level}&{nameof(GrammarViewModel.Chapter)}={_chapter}");
                 break;
             case 3:
-                await Shell.Current.GoToAsync($"{nameof(DictionaryPage)}?{nameof(DictionaryPage.ChapterTitle)}={_localTitle}&{nameof(DictionaryPage.LessonExplication)}={item.LocalIntro}&{nameof(DictionaryPage.Level)}={_level}&{nameof(DictionaryPage.Chapter)}={_chapter}");
+                await Shell.Current.GoToAsync($"{nameof(DictionaryPage)}?{nameof(DictionaryViewModel.ChapterTitle)}={_localTitle}&{nameof(DictionaryViewModel.LessonExplication)}={item.LocalIntro}&{nameof(DictionaryViewModel.Level)}={_level}&{nameof(DictionaryViewModel.Chapter)}={_chapter}");
                 break;
             case 4:
-                await Shell.Current.GoToAsync($"{nameof(RecognizePage)}?{nameof(RecognizePage.ChapterTitle)}={_localTitle}&{nameof(RecognizePage.LessonExplication)}={item.LocalIntro}&{nameof(RecognizePage.Level)}={_level}&{nameof(RecognizePage.Chapter)}={_chapter}");
+                await Shell.Current.GoToAsync($"{nameof(RecognizePage)}?{nameof(RecognizeViewModel.ChapterTitle)}={_localTitle}&{nameof(RecognizeViewModel.LessonExplication)}={item.LocalIntro}&{nameof(RecognizeViewModel.Level)}={_level}&{nameof(RecognizeViewModel.Chapter)}={_chapter}");
                 break;
             case 5:
-                await Shell.Current.GoToAsync($"{nameof(SentencePage)}?{nameof(SentencePage.ChapterTitle)}={_localTitle}&{nameof(SentencePage.LessonExplication)}={item.LocalIntro}&{nameof(SentencePage.Level)}={_level}&{nameof(SentencePage.Chapter)}={_chapter}");
+                await Shell.Current.GoToAsync($"{nameof(SentencePage)}?{nameof(SentenceViewModel.ChapterTitle)}={_localTitle}&{nameof(SentenceViewModel.LessonExplication)}={item.LocalIntro}&{nameof(SentenceViewModel.Level)}={_level}&{nameof(SentenceViewModel.Chapter)}={_chapter}");
                 break;
         }
     }

@@ -76,6 +76,6 @@ public partial class ChaptersViewModel : BaseViewModel
         // For example "Greetings - Saludos" when the titles are "Greetings" and "Saludos".
         var chapterTitle = item.LocalTitle + " - " + item.ForeignTitle;
         
-            await Shell.Current.GoToAsync($"{nameof(LessonPage)}?{nameof(LessonPage.ChapterTitle)}={chapterTitle}&{nameof(LessonPage.LessonExplication)}={item.LocalIntro}&{nameof(LessonPage.Level)}={Level}&{nameof(LessonPage.Chapter)}={item.Chapter}");
+            await Shell.Current.GoToAsync($"{nameof(LessonPage)}?{nameof(LessonViewModel.ChapterTitle)}={chapterTitle}&{nameof(LessonViewModel.LessonExplication)}={item.LocalIntro}&{nameof(LessonViewModel.Level)}={Level}&{nameof(LessonViewModel.Chapter)}={item.Chapter}");
     }
 }

@@ -111,7 +111,7 @@ namespace Language.ViewModel
                     await Shell.Current.GoToAsync($"{nameof(DictionaryPage)}?{nameof(DictionaryViewModel.ChapterTitle)}={ChapterTitle}&{nameof(DictionaryViewModel.LessonExplication)}={item.LocalExplication}&{nameof(DictionaryViewModel.Level)}={Level}&{nameof(DictionaryViewModel.Chapter)}={Chapter}");
                     break;
                 case 5:  // Verben
-                    await Shell.Current.GoToAsync($"{nameof(VerbsPage)}?{nameof(VerbViewModel.ChapterTitle)}={ChapterTitle}&{nameof(VerbViewModel.LessonExplication)}={item.LocalExplication}&{nameof(VerbViewModel.Level)}={Level}&{nameof(VerbViewModel.Chapter)}={Chapter}");
+                    await Shell.Current.GoToAsync($"{nameof(VerbsPage)}?{nameof(VerbsViewModel.ChapterTitle)}={ChapterTitle}&{nameof(VerbsViewModel.LessonExplication)}={item.LocalExplication}&{nameof(VerbsViewModel.Level)}={Level}&{nameof(VerbsViewModel.Chapter)}={Chapter}");
                     break;
                 case 6:  // Erkennung
                     await Shell.Current.GoToAsync($"{nameof(RecognizePage)}?{nameof(RecognizeViewModel.ChapterTitle)}={ChapterTitle}&{nameof(RecognizeViewModel.LessonExplication)}={item.LocalExplication}&{nameof(RecognizeViewModel.Level)}={Level}&{nameof(RecognizeViewModel.Chapter)}={Chapter}");

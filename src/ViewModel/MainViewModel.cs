@@ -96,8 +96,8 @@ public partial class MainViewModel : BaseViewModel
         int level = 1;
         int chapter = 2;
         await Shell.Current.GoToAsync($"{nameof(LessonPage)}?" +
-           $"{nameof(Level)}={level}&" +
-           $"{nameof(Chapter)}={chapter}");
+           $"{nameof(LessonViewModel.Level)}={level}&" +
+           $"{nameof(LessonViewModel.Chapter)}={chapter}");
     }
     [RelayCommand]
     private async Task SwitchTheme()

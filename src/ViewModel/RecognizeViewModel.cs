@@ -1,7 +1,6 @@
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using System.Collections.ObjectModel;
-using Language.Pages;
 using Language.Model;
 using Language.Services;
 using System.Diagnostics.CodeAnalysis;

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using Language;
-using Language.Resources.Strings;
 
 namespace Language.ViewModel
 {
@@ -200,7 +199,7 @@ namespace Language.ViewModel
 					var Item = Items[i];
 					string pronoun = "";
 					ModelVerbs Verbs = new ModelVerbs();
-					string foreignname = Item.VerbNumber;
+					string foreignname = Item.VerbNumber.ToString();
 					Verbs = await this.dataStoreVerbs.GetItemAsync(Item.VerbNumber);
 					// When the verb lookup returns null, the line is skipped: it keeps its
 					// previous text and Answers[j] keeps the answer from an earlier round.

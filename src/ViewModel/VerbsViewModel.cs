@@ -162,7 +162,7 @@ public partial class VerbsViewModel : BaseViewModel
 
     async void GetAllVerbs()
     {
-        List<ModelLessonVerb> query = await dataStoreLessonVerb.GetItemsAsync(Level, Chapter);
+        var query = await dataStoreLessonVerb.GetItemsAsync(Level, Chapter);
         foreach (var item in query)
         {
             VerbNumbers.Add(item.Verb);
@@ -223,7 +223,7 @@ public partial class VerbsViewModel : BaseViewModel
             ObservableCollection<ModelVerbSentence> collection = [];
             collection.Clear();
             // Sentences are matched to the verb by its foreign name, not by its number.
-            List<ModelVerbSentence> query = await dataStoreVerbSentence.GetItemsAsync(verb.ForeignName);
+            var query = await dataStoreVerbSentence.GetItemsAsync(verb.ForeignName);
             foreach (var s in query)
             {
                 // Random.Next excludes its upper bound, so this picks 1 to 6, one value per
