@@ -1,6 +1,8 @@
+using System.Diagnostics;
 using Headless;
 using Language;
 using Language.Services;
+using Language.ViewModel;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -9,6 +11,8 @@ namespace Language.Tests;
 /// <summary>Starts the app as the start program does: MauiProgram, then a window on the headless platform.</summary>
 public static class AppHost
 {
+    static bool serversStarted;
+
     public static Shell Start(string? dataFolder = null)
     {
         Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataFolder ?? NewDataFolder());
@@ -20,5 +24,51 @@ public static class AppHost
 
     public static string NewDataFolder() => Directory.CreateTempSubdirectory("language-data-").FullName;
 
+    public static string DataFolder => Environment.GetEnvironmentVariable("XDG_DATA_HOME")!;
+
+    /// <summary>Installs a pack through the Configuration page as a learner does, then starts the app again.</summary>
+    public static Shell StartWithPack(string pack)
+    {
+        var config = Open<ConfigViewModel>(Start(), "ConfigPage");
+        Choose(config, "Nederlands", "Frances", basic: pack.EndsWith('b'));
+        config.ExecuteDownloadCommand.Execute(null);
+        return Start(DataFolder);
+    }
+
+    public static void Choose(ConfigViewModel config, string local, string foreign, bool basic)
+    {
+        config.SourceLanguage = config.LanguageList.Single(l => l.Value == local);
+        config.TargetLanguage = config.LanguageList.Single(l => l.Value == foreign);
+        config.CheckBasic = basic;
+        config.CheckComplete = !basic;
+    }
+
+    /// <summary>Shows the flyout item whose page has the route, and returns the page's view model.</summary>
+    public static T Open<T>(Shell shell, string route) =>
+        (T)HeadlessPlatform.Show(shell.Items.Single(i => i.CurrentItem?.CurrentItem?.Route == route)).BindingContext;
+
     public static string[] FlyoutTitles(Shell shell) => shell.Items.Where(i => i.IsVisible).Select(i => i.Title).ToArray();
+
+    /// <summary>What the app and the stand-ins print while the action runs (alerts, sounds, browser).</summary>
+    public static async Task<string> Output(Func<Task> action)
+    {
+        var original = Console.Out;
+        var output = new StringWriter();
+        Console.SetOut(output);
+        try { await action(); }
+        finally { Console.SetOut(original); }
+        return output.ToString();
+    }
+
+    /// <summary>Starts the servers' stand-ins with the command the README names.</summary>
+    public static void StartServers()
+    {
+        if (serversStarted) return;
+        var dir = new DirectoryInfo(AppContext.BaseDirectory);
+        while (!File.Exists(Path.Combine(dir.FullName, "stubs", "start.sh"))) dir = dir.Parent!;
+        using var start = Process.Start("bash", Path.Combine(dir.FullName, "stubs", "start.sh"));
+        start.WaitForExit();
+        Assert.Equal(0, start.ExitCode);
+        serversStarted = true;
+    }
 }

@@ -85,6 +85,13 @@ namespace Language.ViewModel
             DataFiles.SaveSetting();
         }
 
+        /// <summary>
+        /// Registering stores the entered user as Save does; the code names no registration
+        /// service.
+        /// </summary>
+        [RelayCommand]
+        private Task SaveAdd() => SaveSetting();
+
         [RelayCommand]
         private async Task ExecuteDownload()
         {

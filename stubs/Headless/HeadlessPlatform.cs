@@ -1,7 +1,7 @@
 // Headless stand-in of the MAUI platform (what Android gives a MAUI app and plain net10.0 lacks):
-// a dispatcher, named font sizes, a window handler whose MauiContext holds the app's services,
-// answers to alerts and action sheets (printed), pages of flyout items created when shown, stand-ins
-// for Browser, AppInfo and FileSystem, and the app data folder. Nothing is drawn.
+// a dispatcher, named font sizes, handlers for the window and its Shell whose MauiContext holds the
+// app's services, answers to alerts and action sheets (printed), pages of flyout items created when
+// shown, stand-ins for Browser, AppInfo and FileSystem, and the app data folder. Nothing is drawn.
 using System.Reflection;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Controls.Internals;
@@ -42,9 +42,9 @@ public static class HeadlessPlatform
         var context = new HeadlessMauiContext(new HeadlessServices(mauiApp.Services));
         var application = mauiApp.Services.GetRequiredService<IApplication>();
         var window = (Window)application.CreateWindow(new ActivationState(context));
-        var handler = new HeadlessHandler();
-        handler.SetMauiContext(context);
-        window.Handler = handler;
+        // The platform gives the window and its page (the Shell) their handlers; alerts wait for them.
+        window.Handler = new HeadlessHandler(context);
+        window.Page!.Handler = new HeadlessViewHandler(context);
         return window;
     }
 
@@ -115,9 +115,17 @@ class HeadlessServices(IServiceProvider app) : IKeyedServiceProvider
         GetKeyedService(serviceType, serviceKey) ?? throw new InvalidOperationException($"No service {serviceType} {serviceKey}");
 }
 
-class HeadlessHandler() : ElementHandler<IElement, object>(new PropertyMapper<IElement, HeadlessHandler>())
+class HeadlessHandler : ElementHandler<IElement, object>
 {
+    public HeadlessHandler(IMauiContext context) : base(new PropertyMapper<IElement, HeadlessHandler>()) => SetMauiContext(context);
+
     protected override object CreatePlatformElement() => new();
+}
+
+class HeadlessViewHandler : ViewHandler<IView, object>
+{
+    public HeadlessViewHandler(IMauiContext context) : base(new PropertyMapper<IView, HeadlessViewHandler>()) => SetMauiContext(context);
+    protected override object CreatePlatformView() => new();
 }
 
 class HeadlessDispatcherProvider : IDispatcherProvider
