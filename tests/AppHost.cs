@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Reflection;
 using Headless;
 using Language;
 using Language.Services;
@@ -16,8 +17,9 @@ public static class AppHost
     public static Shell Start(string? dataFolder = null)
     {
         Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataFolder ?? NewDataFolder());
-        // Global is process-wide; a phone starts each app in a new process.
-        Global.ProgramType = 0;
+        // Global is process-wide; a phone starts each app in a new process, with Global's defaults.
+        foreach (var property in typeof(Global).GetProperties(BindingFlags.Public | BindingFlags.Static).Where(p => p.CanWrite))
+            property.SetValue(null, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
         HeadlessPlatform.Init();
         return (Shell)HeadlessPlatform.CreateWindow(MauiProgram.CreateMauiApp()).Page!;
     }
@@ -46,6 +48,21 @@ public static class AppHost
     /// <summary>Shows the flyout item whose page has the route, and returns the page's view model.</summary>
     public static T Open<T>(Shell shell, string route) =>
         (T)HeadlessPlatform.Show(shell.Items.Single(i => i.CurrentItem?.CurrentItem?.Route == route)).BindingContext;
+
+    /// <summary>The view model of the page on top of the Shell's navigation.</summary>
+    public static T Current<T>(Shell shell) => (T)shell.CurrentPage.BindingContext;
+
+    /// <summary>Opens a lesson as a learner does: level in the flyout, then chapter, then lesson.</summary>
+    public static async Task<T> OpenLesson<T>(Shell shell, int level, int chapter, int lesson)
+    {
+        var chapters = Open<ChaptersViewModel>(shell, $"Level{level}");
+        await chapters.TabItemCommand.ExecuteAsync(chapters.Items.Single(c => c.Chapter == chapter));
+        var lessons = Current<LessonViewModel>(shell);
+        await lessons.TabItemCommand.ExecuteAsync(lessons.Items.Single(l => l.Id == lesson));
+        return Current<T>(shell);
+    }
+
+    public const string Played = "[audio] played 444 bytes";
 
     public static string[] FlyoutTitles(Shell shell) => shell.Items.Where(i => i.IsVisible).Select(i => i.Title).ToArray();
 

@@ -80,8 +80,10 @@ namespace Language.ViewModel
 				if (Items.Count != 0)
 					Items.Clear();
 
+				// Words removed with Done stay removed.
 				foreach (var item in items)
-					Items.Add(item);
+					if (!DeletedItems.Contains(item.Id))
+						Items.Add(item);
 
 				// Program type 2, chapter 9 also lists the chapter's sentences after its words,
 				// reusing the dictionary model with only Id and the two complete texts set.

@@ -60,6 +60,7 @@ namespace Language.ViewModel
                     GrammarContent = item.GrammarContent.Replace("#", "<br>");
                     SecondPart = item.SecondPart.Replace("#", "<br>");
                 }
+                LoadDictionayItems();
             }
             catch (Exception ex)
             {

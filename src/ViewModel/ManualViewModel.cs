@@ -105,7 +105,7 @@ public partial class ManualViewModel : BaseViewModel
 	}
 
 	[RelayCommand]
-	async Task ExecuteMenuCommand()
+	async Task Menu()
 	{
 		await Application.Current.MainPage.Navigation.PopAsync();
 	}

@@ -84,10 +84,12 @@ public partial class StoryViewModel : BaseViewModel
             foreach (ModelStory data in items)
             {
                 Head = data.Title;
+                Story = data.Story;
             }
-            // Each space-separated token becomes one tappable item, so punctuation stays attached
-            // to words and the newline sits inside a token.
-            string[] inputs = "La maison est très grande. \n Dans la maison vit une vieille femme.".Split(' ');
+            // Each word of the loaded story becomes one tappable item; punctuation stays attached
+            // to its word.
+            string[] inputs = FillWords(Story);
+            Items.Clear();
             foreach (string word in inputs)
                 Items.Add(new ModelWords { Local = word });
         }
