@@ -62,6 +62,14 @@ public static class AppHost
         return Current<T>(shell);
     }
 
+    /// <summary>Opens a chapter of the basic course from its flyout item.</summary>
+    public static async Task<T> OpenBasicChapter<T>(Shell shell, int chapter)
+    {
+        var basic = Open<BasicViewModel>(shell, "BasicPage");
+        await basic.TabItemCommand.ExecuteAsync(basic.Items.Single(c => c.Chapter == chapter));
+        return Current<T>(shell);
+    }
+
     public const string Played = "[audio] played 444 bytes";
 
     public static string[] FlyoutTitles(Shell shell) => shell.Items.Where(i => i.IsVisible).Select(i => i.Title).ToArray();

@@ -122,12 +122,8 @@ public class NavigationTests
     [Fact]
     public async Task BasicChapterNineListsItsSentences()
     {
-        var shell = AppHost.StartWithPack("nlfrb");
-        var basic = AppHost.Open<BasicViewModel>(shell, "BasicPage");
+        var dictionary = await AppHost.OpenBasicChapter<DictionaryViewModel>(AppHost.StartWithPack("nlfrb"), 9);
 
-        await basic.TabItemCommand.ExecuteAsync(basic.Items.Single(c => c.Chapter == 9));
-
-        var dictionary = AppHost.Current<DictionaryViewModel>(shell);
         Assert.Equal((1, 9, "Nuttige zinnen", "Zinnen voor elke dag"), (dictionary.Level, dictionary.Chapter, dictionary.ChapterTitle, dictionary.LessonExplication));
         Assert.Contains("Comment allez-vous", dictionary.Items.Select(i => i.ForeignComplete));
         var output = await AppHost.Output(() => dictionary.TabItemCommand.ExecuteAsync(dictionary.Items.Last()));

@@ -14,10 +14,12 @@ namespace Language.View
         /// </summary>
         private static readonly int[] BoundLineNumbers =
         {
-            36,
+            11, 12, 13, 14, 15, 16,
+            21, 22, 23, 24, 25, 26,
+            31, 32, 33, 34, 35, 36,
             41, 42, 43, 44, 45, 46,
             51, 52, 53, 54, 55, 56,
-            61, 62, 63, 64, 65
+            61, 62, 63, 64, 65, 66
         };
 
         /// <summary>
@@ -28,7 +30,8 @@ namespace Language.View
         {
             foreach (int number in BoundLineNumbers)
             {
-                var line = new Polyline();
+                // InputTransparent lets taps reach the buttons beneath.
+                var line = new Polyline { Stroke = Brush.Black, StrokeThickness = 3, InputTransparent = true };
                 line.SetBinding(Polyline.PointsProperty, $"Line{number}Points");
                 line.SetBinding(VisualElement.IsVisibleProperty, $"Line{number}Visible");
                 yield return line;

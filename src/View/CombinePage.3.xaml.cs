@@ -6,27 +6,30 @@ namespace Language.View;
 public partial class CombinePage : ContentPage
 {
     /// <summary>
-    /// The line is added to the grid after the word stack, so it draws on top of it;
-    /// InputTransparent lets taps reach the buttons beneath.
+    /// The local words stand in the first column and the foreign words in the last, six rows of
+    /// 60; the lines are added to the middle column after them, so they draw on top.
     /// </summary>
     private void InitializeComponent()
     {
-        var line = new Polyline
-        {
-            Stroke = Brush.Black,
-            StrokeThickness = 3,
-            InputTransparent = true
-        };
-        line.SetBinding(Polyline.PointsProperty, nameof(CombineViewModel.Line66Points));
-        line.SetBinding(IsVisibleProperty, nameof(CombineViewModel.Line66Visible));
-
+        this.SetBinding(TitleProperty, nameof(CombineViewModel.Title));
         var words = new VerticalStackLayout { Spacing = 10, Padding = 20 };
-        words.Add(CreateWordButton(nameof(CombineViewModel.Word1)));
-        words.Add(CreateWordButton(nameof(CombineViewModel.Word2)));
-        words.Add(CreateWordButton(nameof(CombineViewModel.Word3)));
-        words.Add(CreateWordButton(nameof(CombineViewModel.Word4)));
-        words.Add(CreateWordButton(nameof(CombineViewModel.Word5)));
-        words.Add(CreateWordButton(nameof(CombineViewModel.Word6)));
+        var title = new Label();
+        title.SetBinding(Label.TextProperty, nameof(CombineViewModel.ChapterTitle));
+        words.Add(title);
+
+        var board = new Grid { ColumnDefinitions = { new(GridLength.Star), new(60), new(GridLength.Star) } };
+        for (int i = 1; i <= 6; i++)
+        {
+            board.RowDefinitions.Add(new RowDefinition(60));
+            board.Add(CreateWordButton($"Local{i}", i), 0, i - 1);
+            board.Add(CreateWordButton($"Word{i}", i + 6), 2, i - 1);
+        }
+        foreach (var line in CreateBoundLines())
+        {
+            board.Add(line, 1, 0);
+            Grid.SetRowSpan(line, 6);
+        }
+        words.Add(board);
 
         var result = new Label { HorizontalOptions = LayoutOptions.Center };
         result.SetBinding(Label.TextProperty, nameof(CombineViewModel.Result));
@@ -47,21 +50,17 @@ public partial class CombinePage : ContentPage
         next.SetBinding(Button.CommandProperty, nameof(CombineViewModel.ExecuteNextCommand));
         words.Add(next);
 
-        var root = new Grid();
-        root.Add(words);
-        root.Add(line);
-
-        Content = root;
+        Content = words;
     }
 
-    private static Button CreateWordButton(string wordProperty)
+    private static Button CreateWordButton(string wordProperty, int number)
     {
         var button = new Button();
         button.SetBinding(Button.TextProperty, wordProperty);
         button.SetBinding(Button.CommandProperty, nameof(CombineViewModel.ExecuteWordCommand));
-        // Each word button passes itself as the command parameter, so the word command receives
-        // the tapped button rather than its text.
-        button.CommandParameter = button;
+        // The word command takes the button's number: 1 to 6 for the local words, 7 to 12 for the
+        // foreign ones.
+        button.CommandParameter = number;
         return button;
     }
 }
