@@ -14,17 +14,21 @@ public static class AppHost
 {
     static bool serversStarted;
 
-    public static Shell Start(string? dataFolder = null)
+    /// <summary>Starts the app on a new phone, or again on the phone of the last start.</summary>
+    public static Shell Start(bool again = false)
     {
-        Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataFolder ?? NewDataFolder());
+        if (!again)
+        {
+            var phone = Directory.CreateTempSubdirectory("language-phone-").FullName;
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(phone, "data"));
+            Environment.SetEnvironmentVariable("XDG_DOWNLOAD_DIR", Path.Combine(phone, "Download"));
+        }
         // Global is process-wide; a phone starts each app in a new process, with Global's defaults.
         foreach (var property in typeof(Global).GetProperties(BindingFlags.Public | BindingFlags.Static).Where(p => p.CanWrite))
             property.SetValue(null, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null);
         HeadlessPlatform.Init();
         return (Shell)HeadlessPlatform.CreateWindow(MauiProgram.CreateMauiApp()).Page!;
     }
-
-    public static string NewDataFolder() => Directory.CreateTempSubdirectory("language-data-").FullName;
 
     public static string DataFolder => Environment.GetEnvironmentVariable("XDG_DATA_HOME")!;
 
@@ -34,7 +38,7 @@ public static class AppHost
         var config = Open<ConfigViewModel>(Start(), "ConfigPage");
         Choose(config, "Nederlands", "Frances", basic: pack.EndsWith('b'));
         config.ExecuteDownloadCommand.Execute(null);
-        return Start(DataFolder);
+        return Start(again: true);
     }
 
     public static void Choose(ConfigViewModel config, string local, string foreign, bool basic)
@@ -85,13 +89,21 @@ public static class AppHost
         return output.ToString();
     }
 
-    /// <summary>Starts the servers' stand-ins with the command the README names.</summary>
-    public static void StartServers()
+    public static string Stubs
     {
-        if (serversStarted) return;
-        var dir = new DirectoryInfo(AppContext.BaseDirectory);
-        while (!File.Exists(Path.Combine(dir.FullName, "stubs", "start.sh"))) dir = dir.Parent!;
-        using var start = Process.Start("bash", Path.Combine(dir.FullName, "stubs", "start.sh"));
+        get
+        {
+            var dir = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "stubs", "start.sh"))) dir = dir.Parent!;
+            return Path.Combine(dir.FullName, "stubs");
+        }
+    }
+
+    /// <summary>Starts the servers' stand-ins with the command the README names.</summary>
+    public static void StartServers(bool again = false)
+    {
+        if (serversStarted && !again) return;
+        using var start = Process.Start("bash", Path.Combine(Stubs, "start.sh"));
         start.WaitForExit();
         Assert.Equal(0, start.ExitCode);
         serversStarted = true;

@@ -18,7 +18,7 @@ public class ConfigTests
 
         Assert.Contains("restart the application", output);
         Assert.True(File.Exists(Path.Combine(AppHost.DataFolder, "sounds.zip")));
-        var shell = AppHost.Start(AppHost.DataFolder);
+        var shell = AppHost.Start(again: true);
         Assert.Equal(["Introductie", "Niveau 1", "Niveau 2", "Niveau 3", "Configuratie", "Comment", "Stoppen"], AppHost.FlyoutTitles(shell));
         var texts = HeadlessPlatform.Texts(HeadlessPlatform.Show(shell.Items[0])).ToList();
         Assert.Contains("Leer nu Frans", texts);
@@ -70,7 +70,7 @@ public class ConfigTests
 
         (button == "SaveAdd" ? config.SaveAddCommand : config.SaveSettingCommand).Execute(null);
 
-        var configAfter = AppHost.Open<ConfigViewModel>(AppHost.Start(AppHost.DataFolder), "ConfigPage");
+        var configAfter = AppHost.Open<ConfigViewModel>(AppHost.Start(again: true), "ConfigPage");
         Assert.Equal(("Anna", "anna@example.org", "België"), (configAfter.UserName, configAfter.UserEmail, configAfter.UserCountry));
     }
 }

@@ -14,6 +14,8 @@ namespace Language.ViewModel
         Language.Services.DataStoreLessons dataStoreLessons;
 
         int level;
+        string header;
+        string content;
         string description;
         string instruction;
         string emaildescription;
@@ -30,6 +32,8 @@ namespace Language.ViewModel
         ModelList basechapter;
         ModelList baselesson;
 
+        public string Header { get => header; set => SetProperty(ref header, value); }
+        public string Content { get => content; set => SetProperty(ref content, value); }
         public string ButtonDownload { get => instruction; set => SetProperty(ref instruction, value); }
         public string Description { get => description; set => SetProperty(ref description, value); }
         public string TitleDescription { get => titledescription; set => SetProperty(ref titledescription, value); }
@@ -65,17 +69,26 @@ namespace Language.ViewModel
             SelectLesson = "Select " + Global.Lessons;
             commenttitle = "";
             comment = "";
+            UploadCommand = new Command(async () => await ExecuteUploadCommand());
+            // The chapter and lesson that a comment is about are asked in the complete course.
+            ShowControl = Global.ProgramType == 1;
+            ReadText();
+            FillNamesList();
         }
 
         ObservableCollection<ModelList> namesListObsv = new ObservableCollection<ModelList>();
         ObservableCollection<ModelList> lessonListObsv = new ObservableCollection<ModelList>();
+        public ObservableCollection<ModelList> ChapterList => namesListObsv;
+        public ObservableCollection<ModelList> LessonList => lessonListObsv;
 
         public async Task FillNamesList()
         {
             try
             {
-                await GetChaptersAsync();
-                await GetLessonsAsync();
+                foreach (var item in await GetChaptersAsync())
+                    namesListObsv.Add(item);
+                foreach (var item in await GetLessonsAsync())
+                    lessonListObsv.Add(item);
             }
             catch (Exception ex)
             {
@@ -91,6 +104,11 @@ namespace Language.ViewModel
                 foreach (var item in list)
                 {
                     var partid = item.PartId;
+                    if (partid == 6)
+                    {
+                        Header = item.Title;
+                        Content = item.Content;
+                    }
                 }
             }
             catch (Exception) { }

@@ -1,7 +1,8 @@
 // Headless stand-in of the MAUI platform (what Android gives a MAUI app and plain net10.0 lacks):
 // a dispatcher, named font sizes, handlers for the window and its Shell whose MauiContext holds the
 // app's services, answers to alerts and action sheets (printed), pages of flyout items created when
-// shown, stand-ins for Browser, AppInfo and FileSystem, and the app data folder. Nothing is drawn.
+// shown, stand-ins for Browser, AppInfo and FileSystem, and the app data and download folders.
+// Nothing is drawn.
 using System.Reflection;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Controls.Internals;
@@ -24,12 +25,16 @@ public static class HeadlessPlatform
         SetDefault(typeof(AppInfo), "SetCurrent", new HeadlessAppInfo());
         SetDefault(typeof(FileSystem), "SetCurrent", new HeadlessFileSystem());
         // The app data folder exists on a phone; here GetFolderPath returns "" until it does.
-        Directory.CreateDirectory(AppDataFolder);
+        Directory.CreateDirectory(Folder("XDG_DATA_HOME", ".local/share"));
+        // Android gives the app the device's download folder, with the trailing separator that the
+        // app expects; this is this machine's.
+        var downloads = Directory.CreateDirectory(Folder("XDG_DOWNLOAD_DIR", "Downloads")).FullName;
+        Language.Services.Global.DownloadFolderName = downloads + Path.DirectorySeparatorChar;
     }
 
-    static string AppDataFolder => Environment.GetEnvironmentVariable("XDG_DATA_HOME") is { Length: > 0 } xdg
-        ? xdg
-        : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".local", "share");
+    static string Folder(string variable, string underHome) => Environment.GetEnvironmentVariable(variable) is { Length: > 0 } folder
+        ? folder
+        : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), underHome);
 
     // Essentials keep their setters internal; the platform's own start-up sets them.
     static void SetDefault(Type type, string method, object implementation) =>
