@@ -32,21 +32,22 @@ public static class AppHost
 
     public static string DataFolder => Environment.GetEnvironmentVariable("XDG_DATA_HOME")!;
 
-    /// <summary>Installs a pack through the Configuration page as a learner does, then starts the app again.</summary>
-    public static Shell StartWithPack(string pack)
+    /// <summary>Downloads a pack on the Configuration page of a new phone; returns what the app printed.</summary>
+    public static Task<string> Download(string local, string foreign, bool basic)
     {
         var config = Open<ConfigViewModel>(Start(), "ConfigPage");
-        Choose(config, "Nederlands", "Frances", basic: pack.EndsWith('b'));
-        config.ExecuteDownloadCommand.Execute(null);
-        return Start(again: true);
-    }
-
-    public static void Choose(ConfigViewModel config, string local, string foreign, bool basic)
-    {
         config.SourceLanguage = config.LanguageList.Single(l => l.Value == local);
         config.TargetLanguage = config.LanguageList.Single(l => l.Value == foreign);
         config.CheckBasic = basic;
         config.CheckComplete = !basic;
+        return Output(() => config.ExecuteDownloadCommand.ExecuteAsync(null));
+    }
+
+    /// <summary>Installs a pack through the Configuration page as a learner does, then starts the app again.</summary>
+    public static Shell StartWithPack(string pack)
+    {
+        Download("Nederlands", "Frances", basic: pack.EndsWith('b')).Wait();
+        return Start(again: true);
     }
 
     /// <summary>Shows the flyout item whose page has the route, and returns the page's view model.</summary>

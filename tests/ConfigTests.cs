@@ -11,10 +11,7 @@ public class ConfigTests
     [Fact]
     public async Task DownloadedCompleteCourseIsReadAfterRestart()
     {
-        var config = AppHost.Open<ConfigViewModel>(AppHost.Start(), "ConfigPage");
-        AppHost.Choose(config, "Nederlands", "Frances", basic: false);
-
-        var output = await AppHost.Output(() => config.ExecuteDownloadCommand.ExecuteAsync(null));
+        var output = await AppHost.Download("Nederlands", "Frances", basic: false);
 
         Assert.Contains("restart the application", output);
         Assert.True(File.Exists(Path.Combine(AppHost.DataFolder, "sounds.zip")));
@@ -40,10 +37,7 @@ public class ConfigTests
     [Fact]
     public async Task MissingPackSaysItDoesNotExist()
     {
-        var config = AppHost.Open<ConfigViewModel>(AppHost.Start(), "ConfigPage");
-        AppHost.Choose(config, "English", "Dansk", basic: false);
-
-        var output = await AppHost.Output(() => config.ExecuteDownloadCommand.ExecuteAsync(null));
+        var output = await AppHost.Download("English", "Dansk", basic: false);
 
         Assert.Contains("This language pack does not exist", output);
         Assert.False(File.Exists(Path.Combine(AppHost.DataFolder, "language.zip")));
