@@ -8,7 +8,7 @@ using System.Net;
 using System.Reflection;
 using Language.Services;
 
-var prefix = args.Length > 0 ? args[0] : "http://www.languagedata.example:80/language/";
+const string prefix = "http://www.languagedata.example:80/language/";
 var packs = Path.Combine(AppContext.BaseDirectory, "packs");
 // The key is the app's own, as its code derives it.
 var key = (string)typeof(Global).GetMethod("PasswordCode", BindingFlags.Static | BindingFlags.NonPublic)!.Invoke(null, null)!;
