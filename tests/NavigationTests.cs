@@ -126,8 +126,11 @@ public class NavigationTests
 
         Assert.Equal((1, 9, "Nuttige zinnen", "Zinnen voor elke dag"), (dictionary.Level, dictionary.Chapter, dictionary.ChapterTitle, dictionary.LessonExplication));
         Assert.Contains("Comment allez-vous", dictionary.Items.Select(i => i.ForeignComplete));
-        var output = await AppHost.Output(() => dictionary.TabItemCommand.ExecuteAsync(dictionary.Items.Last()));
-        Assert.Contains(AppHost.Played, output);
+        Assert.Equal("le jour", dictionary.Items.First().ForeignComplete);
+
+        // Words and sentences alike play their sound.
+        var output = await AppHost.Output(async () => { foreach (var item in dictionary.Items) await dictionary.TabItemCommand.ExecuteAsync(item); });
+        Assert.Equal(6, output.Split(AppHost.Played).Length - 1);
     }
 
     [Fact]
