@@ -40,7 +40,13 @@ public static class AppHost
         config.TargetLanguage = config.LanguageList.Single(l => l.Value == foreign);
         config.CheckBasic = basic;
         config.CheckComplete = !basic;
-        return Output(() => config.ExecuteDownloadCommand.ExecuteAsync(null));
+        return Output(async () =>
+        {
+            // The download runs in the background while the page shows that it is busy.
+            var download = config.ExecuteDownloadCommand.ExecuteAsync(null);
+            Assert.True(config.IsBusy && !download.IsCompleted);
+            await download;
+        });
     }
 
     /// <summary>Installs a pack through the Configuration page as a learner does, then starts the app again.</summary>

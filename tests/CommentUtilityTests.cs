@@ -97,6 +97,12 @@ public class CommentUtilityTests
         Assert.Empty(Directory.GetFiles(Global.DownloadFolder));
         Assert.Empty(Directory.GetFiles(Global.DocumentFolder));
         Assert.Contains("language.zip<br>", utilities.Information);
+
+        // A missing folder is reported, not thrown.
+        Directory.Delete(Global.DownloadFolder);
+        var output = await AppHost.Output(() => { utilities.ExecuteDeleteFilesCommand.Execute(null); return Task.CompletedTask; });
+        Assert.Contains("[alert] Alert: Could not find a part of the path", output);
+        Assert.Equal("Deleting<br>", utilities.Information);
     }
 
     [Fact]

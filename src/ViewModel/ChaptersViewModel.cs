@@ -43,8 +43,8 @@ public partial class ChaptersViewModel : BaseViewModel
         IsBusy = true;
         try
         {
-            // The list is emptied before loading, so a failed load leaves it empty; errors are
-            // swallowed with no alert.
+            // The list is emptied before loading, so a failed load leaves it empty and shows the
+            // error in an alert.
             Items.Clear();
             var taskCall = await dataStoreChapters.GetItemsAsync(true);
             foreach(var task in taskCall)
@@ -55,8 +55,9 @@ public partial class ChaptersViewModel : BaseViewModel
                     Items.Add(task);
             }
         }
-        catch(Exception)
+        catch(Exception ex)
         {
+            await Shell.Current.DisplayAlert("Error!", ex.Message, "OK");
         }
         finally
         {
@@ -76,6 +77,6 @@ public partial class ChaptersViewModel : BaseViewModel
         // For example "Greetings - Saludos" when the titles are "Greetings" and "Saludos".
         var chapterTitle = item.LocalTitle + " - " + item.ForeignTitle;
         
-            await Shell.Current.GoToAsync($"{nameof(LessonPage)}?{nameof(LessonViewModel.ChapterTitle)}={chapterTitle}&{nameof(LessonViewModel.LessonExplication)}={item.LocalIntro}&{nameof(LessonViewModel.Level)}={Level}&{nameof(LessonViewModel.Chapter)}={item.Chapter}");
+            await Shell.Current.GoToAsync($"{nameof(LessonPage)}?{nameof(LessonViewModel.ChapterTitle)}={Uri.EscapeDataString(chapterTitle)}&{nameof(LessonViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalIntro)}&{nameof(LessonViewModel.Level)}={Level}&{nameof(LessonViewModel.Chapter)}={item.Chapter}");
     }
 }

@@ -175,7 +175,7 @@ namespace Language.ViewModel
                 string path = Path.Combine(Global.DocumentFolder, name);
                 if (Global.ProgramType == 1)
                 {
-                    tempUsername = string.Format("Chapter:{0}\nLesson:{1}\n", BaseChapter.Value, BaseLesson.Value);
+                    tempUsername = string.Format("Chapter:{0}\nLesson:{1}\n", BaseChapter?.Value, BaseLesson?.Value);
                 }
                 string text = string.Format("Date:{0}-{1}\nLanguage local {2} foreign {3}\nVersion program {4} database {5}\nType:{6}\nEmail:{7}\n{8}\nTitle:{9}\nComment:{10}\n",
                     DateTime.Now.ToShortDateString(),

@@ -73,7 +73,7 @@ namespace Language.ViewModel
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception e) { DataFiles.WriteError(nameof(ReadText), e.Message); }
         }
 
         [RelayCommand]
@@ -111,7 +111,7 @@ namespace Language.ViewModel
                     {
                         string remoteFile = string.Format("http://www.languagedata.example/language/{0}/{1}", language, file);
                         string localFile = Path.Combine(Global.DocumentFolderName, file);
-                        client.DownloadFile(remoteFile, localFile);
+                        await client.DownloadFileTaskAsync(remoteFile, localFile);
                     }
                 }
                 await Application.Current.MainPage.DisplayAlert("Alert", "All datafiles are download, restart the application", "Ok");

@@ -129,8 +129,9 @@ namespace Language.ViewModel
 			word = word.Replace(@"?", @"");
 			word = word.Replace(@"/", @"-");
 
-			// Sentence entries take their audio by id instead, e.g. Id 12 plays "sent12.wav".
-			if (Global.ProgramType == 2 && Chapter == 9)
+			// Sentence entries (no Foreign word) take their audio by id instead, e.g. Id 12 plays
+			// "sent12.wav".
+			if (Global.ProgramType == 2 && Chapter == 9 && item.Foreign == null)
 			{
 				word = $"sent{item.Id}.wav";
 			}

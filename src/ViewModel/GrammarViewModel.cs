@@ -102,8 +102,9 @@ namespace Language.ViewModel
                     i++;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                await Application.Current.MainPage.DisplayAlert("Alert", ex.Message, "Ok", "Cancel");
             }
             finally
             {

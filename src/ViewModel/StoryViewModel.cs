@@ -105,7 +105,7 @@ public partial class StoryViewModel : BaseViewModel
         }
     }
     /// <summary>
-    /// Being async void, callers cannot await it, and errors are dropped without an alert.
+    /// Being async void, callers cannot await it; errors are shown in an alert.
     /// </summary>
     public async void FillData()
     {
@@ -121,8 +121,9 @@ public partial class StoryViewModel : BaseViewModel
             }
             return;
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            await Shell.Current.DisplayAlert("Error!", ex.Message, "OK");
             return;
         }
         finally
@@ -170,10 +171,10 @@ public partial class StoryViewModel : BaseViewModel
         var data = await dataStoreDictionary.GetItemAsync(arg.ToLower());
         if (data != null)
         {
-            // The translation shown here is the Foreign field, and that same text is passed to
-            // PlaySound, unlike TabItem, which builds a ".wav" name.
+            // The translation shown here is the Foreign field, and its sound is that text plus
+            // ".wav", as in TabItem.
             Comment = Global.Translate + " " + arg + " = " + data.Foreign;
-            await PlaySound(data.Foreign);
+            await PlaySound(data.Foreign + ".wav");
         }
     }
     public async Task PlaySound(string word)

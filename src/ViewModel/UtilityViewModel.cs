@@ -93,12 +93,20 @@ public partial class UtilityViewModel : BaseViewModel
     void ExecuteDeleteFiles()
     {
         string inf = "Deleting<br>";
-        string SearchFolder = Global.DownloadFolder;
-        // The download folder is cleared before the document folder. An exception in the first
-        // skips the second, and nothing catches it here.
-        inf += DeleteFiles(SearchFolder);
-        SearchFolder = Global.DocumentFolder;
-        inf += DeleteFiles(SearchFolder);
+        try
+        {
+            string SearchFolder = Global.DownloadFolder;
+            // The download folder is cleared before the document folder. An exception in the
+            // first skips the second and is shown in an alert.
+            inf += DeleteFiles(SearchFolder);
+            SearchFolder = Global.DocumentFolder;
+            inf += DeleteFiles(SearchFolder);
+        }
+        catch (Exception e)
+        {
+            Application.Current.MainPage.DisplayAlert("Alert", e.Message, "Ok", "Cancel");
+        }
+        // Shows the folders cleared, also when a later one failed.
         Information = inf;
     }
     string DeleteFiles(string FolderPath)
