@@ -237,4 +237,8 @@ public class ExerciseTests
     [InlineData("", "fenêtre", 3)]
     public void CheckStringsGrades(string typed, string word, int grade) =>
         Assert.Equal(grade, Global.CheckStrings(typed, word));
+
+    [Fact]
+    public void RandomItemsAsksForMoreThanThereAreGivesEachOnce() =>
+        Assert.Equal([0, 1, 2], Global.RandomItems(3, 5).Order());
 }

@@ -146,6 +146,9 @@ public class NavigationTests
 
         Assert.Equal(2, output.Split(AppHost.Played).Length - 1);
         Assert.Equal(("parler", "parlons"), (verbs.VerbName, verbs.Present4));
+        // The store reads each local present form too.
+        var zijn = await new DataStoreVerbs().GetItemAsync(1);
+        Assert.Equal(["ben", "bent", "is", "zijn", "zijn", "zijn"], [zijn.Present1, zijn.Present2, zijn.Present3, zijn.Present4, zijn.Present5, zijn.Present6]);
     }
 
     [Fact]
@@ -160,5 +163,7 @@ public class NavigationTests
 
         Assert.Equal("Vertaal maison = huis", story.Comment);
         Assert.Contains(AppHost.Played, output);
+        // A story is found by its number.
+        Assert.Equal("Het huis van Paul", (await new DataStoreStory().GetItemAsync(1))?.Title);
     }
 }

@@ -17,9 +17,6 @@ public class ModelVerbs
     public string? Pronoun5 { get; set; }
     public string? Pronoun6 { get; set; }
     public string? LocalName { get; set; }
-    /// <summary>
-    /// DataStoreVerbs gives Present1 to Present6 the same single local form.
-    /// </summary>
     public string? Present1 { get; set; }
     public string? Present2 { get; set; }
     public string? Present3 { get; set; }

@@ -44,9 +44,9 @@ public class DataService
             while (line != null)
             {
                 string[] temp = line.Split('$');
-                // Only rows with exactly 49 fields are used; any other row is logged and skipped,
+                // Only rows with exactly 48 fields are used; any other row is logged and skipped,
                 // so a row with one field more or less changes none of these values.
-                if (temp.Length == 49)
+                if (temp.Length == 48)
                 {
                     int language = Convert.ToInt32(temp[0]);
                     if (language == Global.ForeignLanguageID)
@@ -95,11 +95,11 @@ public class DataService
                         Global.Play = "Play";
                     }
                 }
-                else DataFiles.WriteError(MethodBase.GetCurrentMethod().Name, $"Default wrong length {temp.Length}");
+                else DataFiles.WriteError(nameof(ReadDefaultData), $"Default wrong length {temp.Length}");
                 line = strReader.ReadLine();
             }
         }
-        catch (Exception e) { DataFiles.WriteError(MethodBase.GetCurrentMethod().Name, e.Message); }
+        catch (Exception e) { DataFiles.WriteError(nameof(ReadDefaultData), e.Message); }
     }
 
     public async Task ReadConfigData()
@@ -121,7 +121,7 @@ public class DataService
                 Global.DatabaseVersion = temp[4];
             }
         }
-        catch (Exception e) { DataFiles.WriteError(MethodBase.GetCurrentMethod().Name, e.Message); }
+        catch (Exception e) { DataFiles.WriteError(nameof(ReadConfigData), e.Message); }
     }
 
     public async Task ReadLessonsInGlobal(DataStoreLessons dataStoreLessons)
@@ -150,7 +150,7 @@ public class DataService
                 }
             }
         }
-        catch (Exception e) { }
+        catch (Exception e) { DataFiles.WriteError(nameof(ReadLessonsInGlobal), e.Message); }
     }
 
     public async Task ReadTextInGlobal(DataStoreText dataStoreText)
@@ -169,7 +169,7 @@ public class DataService
                 }
             }
         }
-        catch (Exception e) { }
+        catch (Exception e) { DataFiles.WriteError(nameof(ReadTextInGlobal), e.Message); }
     }
     
     public async Task FillListDefaultData()
@@ -188,8 +188,7 @@ public class DataService
             while (line != null)
             {
                 string[] temp = line.Split('$');
-                // This test expects 48 fields, while the row check in ReadDefaultData expects 49,
-                // so a given defaults row is taken by at most one of the two readers.
+                // The same 48 fields that ReadDefaultData expects.
                 if (temp.Length == 48)
                 {
                     int language = Convert.ToInt32(temp[0]);
@@ -227,7 +226,7 @@ public class DataService
                         y6 = temp[13];
                     }
                 }
-                else DataFiles.WriteError(MethodBase.GetCurrentMethod().Name, $"Default wrong length {temp.Length}");
+                else DataFiles.WriteError(nameof(FillListDefaultData), $"Default wrong length {temp.Length}");
                 line = strReader.ReadLine();
             }
             
@@ -246,7 +245,7 @@ public class DataService
             AddItemDefData(y5, x5);
             AddItemDefData(y6, x6);
         }
-        catch (Exception e) { DataFiles.WriteError(MethodBase.GetCurrentMethod().Name, e.Message); }
+        catch (Exception e) { DataFiles.WriteError(nameof(FillListDefaultData), e.Message); }
     }
     
     /// <summary>

@@ -17,7 +17,8 @@ public class DataStoreGrammar : IDataStore<ModelGrammar>
                 while (line != null)
                 {
                     // Each line must have exactly five '$' fields: level, chapter, head, content
-                    // and second part. Other lines are dropped without a log entry.
+                    // and second part. Other lines are dropped without a log entry; a load error is
+                    // logged.
                     string[] temp = line.Split("$");
                     if (temp.Length == 5)
                     {
@@ -38,7 +39,7 @@ public class DataStoreGrammar : IDataStore<ModelGrammar>
                 }
             }
         }
-        catch (Exception e) { }
+        catch (Exception e) { DataFiles.WriteError(nameof(DataStoreGrammar), e.Message); }
     }
 
     public Task ReadDataStore()

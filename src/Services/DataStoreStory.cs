@@ -73,8 +73,8 @@ public class DataStoreStory : IDataStore<ModelStory>
     /// <returns></returns>
     public async Task<ModelStory> GetItemAsync(int id)
     {
-        // Id is never set by the loader, so this matches on its default value, not on StoryID.
-        return await Task.FromResult(items.FirstOrDefault(s => s.Id == id));
+        // The id is the file's story number.
+        return await Task.FromResult(items.FirstOrDefault(s => s.StoryID == id));
     }
 
     /// <summary>

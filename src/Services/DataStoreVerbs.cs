@@ -40,9 +40,13 @@ public class DataStoreVerbs : IDataStore<ModelVerbs>
                     int ID = Convert.ToInt32(Line[00]);
                     string NameLocal = Line[01];
 
-                    // The one local present form at index 5 fills all six local person slots
-                    // below.
-                    string PresentLocal = Line[05];
+                    // Fields 5 to 10 are the six local present forms, taken in person order.
+                    string PresentLocal1 = Line[05];
+                    string PresentLocal2 = Line[06];
+                    string PresentLocal3 = Line[07];
+                    string PresentLocal4 = Line[08];
+                    string PresentLocal5 = Line[09];
+                    string PresentLocal6 = Line[10];
 
                     string NameForeign = Line[17];
                     string NameForeignType = Line[19];
@@ -57,12 +61,12 @@ public class DataStoreVerbs : IDataStore<ModelVerbs>
                     {
                         Id = ID,
                         LocalName = NameLocal,
-                        Present1 = PresentLocal,
-                        Present2 = PresentLocal,
-                        Present3 = PresentLocal,
-                        Present4 = PresentLocal,
-                        Present5 = PresentLocal,
-                        Present6 = PresentLocal,
+                        Present1 = PresentLocal1,
+                        Present2 = PresentLocal2,
+                        Present3 = PresentLocal3,
+                        Present4 = PresentLocal4,
+                        Present5 = PresentLocal5,
+                        Present6 = PresentLocal6,
                         ForeignName = NameForeign,
                         ForeignType = NameForeignType,
                         ForeignPresent1 = PresentForeign1,

@@ -289,7 +289,7 @@ public class Global
     public static int[] RandomItems(int MaxArray, int MaxNew)
     {
         Random random = new();
-        int[] returnValue = new int[MaxNew];
+        int[] returnValue = new int[Math.Min(MaxNew, MaxArray)];
         if (MaxNew > MaxArray) MaxNew = MaxArray;
         // Slots are pre-filled with -1 so that index 0 can still be drawn; zeroed slots would
         // count 0 as already used.
