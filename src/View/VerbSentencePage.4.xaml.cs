@@ -10,7 +10,7 @@ public partial class VerbSentencePage : ContentPage
         if (LanguagePage.ListVerbSentenceViewModel != null)
         {
             int i = 0;
-            foreach (AddVerbSentenceViewModel item in LanguagePage.ListAddVerbSentenceViewModel)
+            foreach (var item in LanguagePage.ListVerbSentenceViewModel)
             {
                 // Only the final step's button reads "Complete"; on an empty list Count - 1 is -1,
                 // which i never reaches.

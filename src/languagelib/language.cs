@@ -41,7 +41,7 @@ namespace languagelib
 			bool bFind=false;
 			for(int i=0;i<isz.Length;i++)
 			{
-				if( isz[i] == icSplit)
+				if( isz[i] == icSplit && !bFind)
 				{
 					bFind=true;
 				}
@@ -80,7 +80,7 @@ namespace languagelib
 						TAG_CTLLAN tagTmp=new TAG_CTLLAN();
 						tagTmp.szNameOld=language.GetStringLeft(szLine,'=');
 						tagTmp.szNameOld=tagTmp.szNameOld.Trim();
-						// All '=' characters are dropped, so "a=b=c" yields "bc" on the right
+						// Only the first '=' splits, so "a=b=c" yields "b=c" on the right
 						// while the left part is "a".
 						tagTmp.szNameNew=language.GetStringRight(szLine,'=');
 						tagTmp.szNameNew=tagTmp.szNameNew.Trim();
@@ -103,9 +103,10 @@ namespace languagelib
 				{
 					if(tmpCtl.Text.ToUpper().Equals(tmpItem.szNameOld.ToUpper()))
 					{
-						// The loop goes on after a match, so a later entry whose old text equals
-						// this new text renames the control again.
+						// The first match renames the control; a later entry whose old text
+						// equals this new text does not rename it again.
 						tmpCtl.Text=tmpItem.szNameNew;
+						break;
 					}
 				}
 

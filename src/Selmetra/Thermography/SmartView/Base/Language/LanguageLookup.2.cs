@@ -59,6 +59,8 @@ namespace Selmetra.Thermography.SmartView.Base.Language
             // the root element. Each child of the root is one phrase, with one child element per
             // language.
             foreach (XmlNode phraseNode in xmlDoc.ChildNodes [1].ChildNodes) {
+                // A comment between phrases is no phrase.
+                if (phraseNode is XmlComment) continue;
                 // get list of languages available from first phrase node
 
                 if (isFirstPhrase) {
@@ -496,8 +498,8 @@ namespace Selmetra.Thermography.SmartView.Base.Language
 
         public static string TranslateText(string input, string languagePair, Encoding encoding)
         {
-            // Only spaces are escaped. Every other character goes into the query unescaped.
-            input = input.Replace(" ", "%20");
+            // The whole text is escaped for the query; a space becomes %20.
+            input = Uri.EscapeDataString(input);
             string url = String.Format("http://www.google.com/translate_t?hl=en&ie=UTF16&text={0}&langpair={1}", input, languagePair);
             string result = string.Empty;
 
