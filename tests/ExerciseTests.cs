@@ -47,6 +47,19 @@ public class ExerciseTests
     }
 
     [Fact]
+    public async Task RecognizeWithFewWordsLeavesTheOtherChoicesEmpty()
+    {
+        var shell = AppHost.StartWithPack("nlfr");
+
+        // Level 2, chapter 2 holds four words.
+        await Task.Run(() => shell.GoToAsync("RecognizePage?Level=2&Chapter=2")).WaitAsync(TimeSpan.FromSeconds(10));
+
+        var recognize = AppHost.Current<RecognizeViewModel>(shell);
+        var choices = Enumerable.Range(1, 8).Select(k => Property<string>(recognize, $"Word{k}")).ToArray();
+        Assert.Equal(["avion", "billet", "train", "valise"], choices.Where(c => c != "").Order());
+    }
+
+    [Fact]
     public async Task SentenceTranslatesPlaysAndGoesOn()
     {
         var sentence = await AppHost.OpenLesson<SentenceViewModel>(AppHost.StartWithPack("nlfr"), 1, 1, 7);
@@ -112,6 +125,22 @@ public class ExerciseTests
         Assert.Equal("Goed", makeSentence.Result);
     }
 
+    [Fact]
+    public async Task MakeSentenceFullAnswerRowAndChapterWithoutSentencesThrowNothing()
+    {
+        var shell = AppHost.StartWithPack("nlfr");
+        var makeSentence = await AppHost.OpenLesson<MakeSentenceViewModel>(shell, 1, 1, 8);
+        for (int tap = 1; tap <= 14; tap++)
+            makeSentence.ExecuteWordCommand.Execute(1);
+        Assert.Equal(makeSentence.GetWordValue(1), makeSentence.Solution12);
+
+        // Level 1, chapter 3 has no sentences.
+        await shell.GoToAsync("MakeSentencePage?Level=1&Chapter=3");
+        var empty = AppHost.Current<MakeSentenceViewModel>(shell);
+        await empty.ExecuteNextCommand.ExecuteAsync(null);
+        Assert.False(empty.Word1Visible);
+    }
+
     /// <summary>Links each foreign word on the page to a local word, by tapping the two buttons.</summary>
     static void Link(Page page, CombineViewModel combine, Func<int, int> localOf)
     {
@@ -142,6 +171,10 @@ public class ExerciseTests
         Assert.Equal(36, Descendants(page).OfType<Polyline>().Count());
         Assert.Equal(6, Descendants(page).OfType<Polyline>().Count(l => l.IsVisible));
         Assert.True(Property<bool>(combine, $"Line{TranslationOf(combine, 3)}3Visible"));
+        // The chapter's first word is drawn too.
+        for (int round = 0; round < 100 && !Enumerable.Range(1, 6).Any(k => Property<string>(combine, $"Word{k}") == combine.Items[0].Foreign); round++)
+            await combine.ExecuteNextCommand.ExecuteAsync(null);
+        Assert.Contains(combine.Items[0].Foreign, Enumerable.Range(1, 6).Select(k => Property<string>(combine, $"Word{k}")));
         Tap(page, "Menu");
         Assert.IsType<LessonViewModel>(shell.CurrentPage.BindingContext);
     }
@@ -185,6 +218,23 @@ public class ExerciseTests
 
         await sentences.ExecuteNextCommand.ExecuteAsync(null);
         Assert.Equal(("", Colors.White), (sentences.Line2Text, sentences.Line2Color));
+        // A new round shows no solutions at its first check.
+        await sentences.ExecuteCheckCommand.ExecuteAsync(null);
+        Assert.Equal(("??", Colors.Red), (sentences.Line2Text, sentences.Line2Color));
+
+        Assert.Superset(new HashSet<string> { "dans la maison. (être)", "une pomme. (manger)" }, await ShownLineEnds(sentences));
+    }
+
+    /// <summary>The line ends shown over many rounds: the first and the last sentence are among them.</summary>
+    static async Task<HashSet<string>> ShownLineEnds(VerbSentenceViewModel sentences)
+    {
+        var shown = new HashSet<string>();
+        for (int round = 0; round < 40; round++)
+        {
+            await sentences.ExecuteNextCommand.ExecuteAsync(null);
+            shown.UnionWith([sentences.Line1End, sentences.Line2End, sentences.Line3End, sentences.Line4End]);
+        }
+        return shown;
     }
 
     [Fact]
@@ -205,6 +255,8 @@ public class ExerciseTests
         // The solutions shown are the answers.
         await sentences.ExecuteCheckCommand.ExecuteAsync(null);
         Assert.Equal(("Goed", Colors.Black), (sentences.Result, sentences.Line3Color));
+
+        Assert.Superset(new HashSet<string> { " maison. (de, vrouwelijk)", " tables. (een, meervoud)" }, await ShownLineEnds(sentences));
     }
 
     [Fact]
@@ -225,6 +277,10 @@ public class ExerciseTests
         spelling.Answer = "fenetre";
         await spelling.ExecuteCheckCommand.ExecuteAsync(null);
         Assert.Equal("Bijna goed, het correcte woord is fenêtre", spelling.Result);
+        // The chapter's first word is asked too.
+        for (int next = 0; next < 300 && spelling.WordForeign != spelling.Items[0].Foreign; next++)
+            await spelling.ExecuteNextCommand.ExecuteAsync(null);
+        Assert.Equal(spelling.Items[0].Foreign, spelling.WordForeign);
 
         await spelling.ExecuteMenuCommand.ExecuteAsync(null);
         Assert.IsType<LessonViewModel>(shell.CurrentPage.BindingContext);

@@ -270,22 +270,20 @@ namespace Language.ViewModel
             rnd = new();
         }
 
-        partial void OnChapterChanged(int value)
+        async partial void OnChapterChanged(int value)
         {
             // A Chapter value of 0 is treated as no chapter selected, so no words are drawn.
             if (Chapter != 0)
             {
-                // GetAllWords is async void and is not awaited. FillData runs as soon as
-                // GetAllWords reaches its first await, so it may see an empty Items list and a
-                // MaxWord from the previous chapter; on a first load MaxWord is 0.
-                GetAllWords();
+                // The words are loaded before FillData draws from them.
+                await GetAllWords();
                 FillData();
                 RandomWords();
                 ShowWordData();
             }
         }
 
-        async void GetAllWords()
+        async Task GetAllWords()
         {
             // The list is cleared before the await, so while the load is pending any reader sees
             // zero items.
@@ -329,11 +327,10 @@ namespace Language.ViewModel
                     bool repeated = false;
                     do
                     {
-                        // rnd.Next(1, MaxWord) returns 1 to MaxWord - 1, so Items[0] is never
-                        // drawn. With 8 items the candidates are indices 1 to 7, and the loop can
-                        // only end if those hold at least six pairs whose local and foreign texts
-                        // are all distinct.
-                        r = rnd.Next(1, MaxWord);
+                        // rnd.Next(0, MaxWord) returns 0 to MaxWord - 1, any item. The loop can
+                        // only end if the items hold at least six pairs whose local and foreign
+                        // texts are all distinct.
+                        r = rnd.Next(0, MaxWord);
                         // repeated is reset on every draw so that only the current candidate's
                         // text decides whether to redraw; a pair is rejected when either its local
                         // or its foreign word already sits in slots 1 to 6.
@@ -431,20 +428,22 @@ namespace Language.ViewModel
             // are foreign labels 1 to 6. For example, 9 selects foreign slot 3. Values outside 1
             // to 12 change nothing.
             var num = Convert.ToInt32(sender);
-            if (num >= 1 && num <= 6) localNum = num;
-            if (num >= 7 && num <= 12) foreignNum = num - 6;
+            // Tapping a second label on the same side replaces localNum or foreignNum and
+            // unmarks the earlier label.
+            if (num >= 1 && num <= 6) { if (localNum != 0) SetWordStatus(localNum, 0, "Std"); localNum = num; }
+            if (num >= 7 && num <= 12) { if (foreignNum != 0) SetWordStatus(0, foreignNum, "Std"); foreignNum = num - 6; }
             // With only one side chosen, the other argument is 0, and SetWordStatus ignores 0, so
-            // only the tapped label becomes "Sel". Tapping a second label on the same side
-            // replaces localNum or foreignNum but leaves the earlier label marked "Sel".
+            // only the tapped label becomes "Sel".
             if ((localNum == 0 && foreignNum != 0) || (localNum != 0 && foreignNum == 0)) SetWordStatus(localNum, foreignNum, "Sel");
             if (localNum != 0 && foreignNum != 0)
             {
                 // The line is keyed as local * 10 + foreign. For local 2 and foreign 5 this gives
                 // 25, so Line25 is shown.
                 SetWordStatus(localNum, foreignNum, "Done");
+                // Linking the same foreign slot again overwrites its choice and hides the line
+                // drawn for the earlier link.
+                if (choices[foreignNum] != 0) SetLineVisible(choices[foreignNum], foreignNum, false);
                 SetLineVisible(localNum, foreignNum, true);
-                // Linking the same foreign slot again overwrites its choice, but the line drawn
-                // for the earlier link stays visible.
                 choices[foreignNum] = localNum;
                 localNum = 0;
                 foreignNum = 0;

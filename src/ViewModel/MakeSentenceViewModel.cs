@@ -217,22 +217,18 @@ public partial class MakeSentenceViewModel : BaseViewModel
     /// This runs when Shell applies the Chapter query property, so Level must already be set for
     /// the right lesson to load.
     /// </summary>
-    partial void OnChapterChanged(int value)
+    async partial void OnChapterChanged(int value)
     {
         // Chapter 0 is treated as not yet set, so no data is loaded for it.
         if (this.Chapter != 0)
         {
-            this.GetAllSentence();
+            await this.GetAllSentence();
             // With no sentences for the chapter, nothing is filled and the buttons stay hidden.
             if (MaxSentence == 0) return;
             FillSentence(SentenceItems[SentenceCounter].SentenceLocal, SentenceItems[SentenceCounter].SentenceForeign);
         }
     }
-    /// <summary>
-    /// This method is async void, so the caller resumes at the first await and continues before the
-    /// items are loaded.
-    /// </summary>
-    private async void GetAllSentence()
+    private async Task GetAllSentence()
     {
         var id = 1;
         DictionaryItems.Clear();
@@ -357,8 +353,10 @@ public partial class MakeSentenceViewModel : BaseViewModel
             var split2 = foraign.ToLower().Replace("'", "' ").Split(' ');
             for (int i = 0; i < split2.Length; i++)
             {
-                AddWord(i, split1[i], split2[i]);
-                result += $" - L=[{split1[i]}] F=[{split2[i]}] ";
+                // A foreign word beyond the padded local words gets an empty local word.
+                var localWord = i < split1.Length ? split1[i] : "";
+                AddWord(i, localWord, split2[i]);
+                result += $" - L=[{localWord}] F=[{split2[i]}] ";
             }
         }
         catch (Exception ex)
@@ -445,9 +443,9 @@ public partial class MakeSentenceViewModel : BaseViewModel
         var MaxWord = DictionaryItems.Count;
         for (var i = 0; i < 6; i++)
         {
-            // The upper bound of Next is exclusive, so ids 1 to MaxWord-1 can be drawn. With 10
-            // entries the draw is 1..9.
-            var word = rnd.Next(1, MaxWord);
+            // The upper bound of Next is exclusive, so ids 1 to MaxWord can be drawn. With 10
+            // entries the draw is 1..10.
+            var word = rnd.Next(1, MaxWord + 1);
             var item = DictionaryItems.FirstOrDefault(o => o.Id == word);
             // Six draws are made, but a draw that repeats a word already shown is dropped by
             // AddWord, so up to six buttons are added.
@@ -595,6 +593,8 @@ public partial class MakeSentenceViewModel : BaseViewModel
     public void ExecuteWord(object sender)
     {
         object num = sender;
+        // Once every solution slot is filled, a tap places nothing.
+        if (SolutionCounter >= SolutionWords.Length) return;
         var value = GetWordValue(Convert.ToInt32(num));
         SetSolutionWord(SolutionCounter, value, true);
         // After placing a word, SolutionCounter points at the next free solution slot.
@@ -776,6 +776,8 @@ public partial class MakeSentenceViewModel : BaseViewModel
     [RelayCommand]
     async Task ExecuteNext()
     {
+        // With no sentences for the chapter there is nothing to show.
+        if (MaxSentence == 0) return;
         // After the last sentence, the counter wraps back to the first.
         if (SentenceCounter < MaxSentence - 1)
         {

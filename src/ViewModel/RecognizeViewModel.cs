@@ -77,7 +77,7 @@ namespace Language.ViewModel;
         rnd = new Random();
     }
 
-    async void GetAllWords()
+    async Task GetAllWords()
     {
         Items.Clear();
         var items = await dataStoreDictionary.GetItemsAsync(Level, Chapter);
@@ -96,9 +96,9 @@ namespace Language.ViewModel;
     {
         try
         {
-            // Picks an item index from 1 to MaxWord - 1, since the upper bound of Random.Next is
+            // Picks an item index from 0 to MaxWord - 1, since the upper bound of Random.Next is
             // exclusive.
-            var number = rnd.Next(1, MaxWord);
+            var number = rnd.Next(0, MaxWord);
             Word = Items[number].Local;
             Result = "";
             // Slots 1 to 8 are cleared so that the duplicate check below never matches a word left
@@ -111,18 +111,18 @@ namespace Language.ViewModel;
             words[Spot] = Items[number].Foreign;
             // position is zero-based, so slot Spot is stored at Spot - 1.
             position[Spot-1] = number;
+            // With fewer than eight distinct foreign words, the slots beyond them stay empty.
+            var distinct = Items.Select(i => i.Foreign).Distinct().Count();
             for (var k = 1; k <= 8; k++)
             {
-                if (k != Spot)
+                if (k != Spot && words.Count(w => !string.IsNullOrEmpty(w)) < distinct)
                 {
                     var repeat = false;
-                    // Redraws until the foreign word is not already in any slot. This needs at
-                    // least eight distinct Foreign values in the drawable range, or the loop never
-                    // ends.
+                    // Redraws until the foreign word is not already in any slot.
                     do
                     {
                         repeat = false;
-                        number = rnd.Next(1, MaxWord);
+                        number = rnd.Next(0, MaxWord);
                         for (var l = 1; l <= 8; l++)
                             if (Items[number].Foreign == words[l])
                                 repeat = true;
@@ -195,9 +195,9 @@ namespace Language.ViewModel;
     /// <summary>
     /// The list is reloaded and a new question drawn whenever the Chapter query property is set.
     /// </summary>
-    partial void OnChapterChanged(int value)
+    async partial void OnChapterChanged(int value)
     {
-        GetAllWords();
+        await GetAllWords();
         FillData();
     }
 }

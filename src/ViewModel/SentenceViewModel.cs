@@ -79,10 +79,7 @@ public partial class SentenceViewModel : BaseViewModel
         }
     }
 
-    /// <summary>
-    /// async void: the caller does not wait, so Items may still be empty when FillData runs next.
-    /// </summary>
-    private async void GetAllWords()
+    private async Task GetAllWords()
     {
         try
         {
@@ -175,12 +172,12 @@ public partial class SentenceViewModel : BaseViewModel
         FillData();
     }
 
-    partial void OnChapterChanged(int value)
+    async partial void OnChapterChanged(int value)
     {
         // Navigation can set Chapter to 0; nothing is loaded then.
         if (Chapter != 0)
         {
-            GetAllWords();
+            await GetAllWords();
             FillData();
         }
 

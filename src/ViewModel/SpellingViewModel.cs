@@ -58,10 +58,7 @@ public partial class SpellingViewModel : BaseViewModel
         rnd = new Random();
     }
 
-    /// <summary>
-    /// async void: FillData in OnChapterChanged runs before this has finished filling Items.
-    /// </summary>
-    private async void GetAllWords()
+    private async Task GetAllWords()
     {
         Items.Clear();
         var items = await dataStoreDictionary.GetItemsAsync(Level, Chapter);
@@ -76,9 +73,9 @@ public partial class SpellingViewModel : BaseViewModel
     {
         try
         {
-            // Random.Next excludes the upper bound, so the pick lies in 1 to MaxWord - 1: item 0
-            // is never chosen, and with 5 words the index is 1 to 4.
-            int next = rnd.Next(1, MaxWord);
+            // Random.Next excludes the upper bound, so the pick lies in 0 to MaxWord - 1: with 5
+            // words the index is 0 to 4.
+            int next = rnd.Next(0, MaxWord);
 
             WordLocal = Items[next].Local;
             WordForeign = Items[next].Foreign;
@@ -137,12 +134,12 @@ public partial class SpellingViewModel : BaseViewModel
     {
         FillData();
     }
-    partial void OnChapterChanged(int value)
+    async partial void OnChapterChanged(int value)
     {
         // Navigation can set Chapter to 0; nothing is loaded then.
         if (Chapter != 0)
         {
-            GetAllWords();
+            await GetAllWords();
             FillData();
         }
 

@@ -140,7 +140,7 @@ namespace Language.ViewModel
 			Items = new ObservableCollection<ModelVerbSentence>();
 		}
 
-		async void GetAllSentence()
+		async Task GetAllSentence()
 		{
 			try
 			{
@@ -191,11 +191,9 @@ namespace Language.ViewModel
 				}
 				for (var j = 1; j < 5; j++)
 				{
-					// Random.Next has an exclusive upper bound, so indices run from 1 to maxSent -
-					// 2; Items[0] and the last item are never picked. With maxSent = 5, i is 1, 2
-					// or 3. With maxSent = 1, Next(1, 0) throws, and the exception is shown in the
-					// alert.
-					int i = rndVerbs.Next(1, maxSent - 1);
+					// Random.Next has an exclusive upper bound, so indices run from 0 to maxSent -
+					// 1. With maxSent = 5, i is 0 to 4; with maxSent = 1 it is 0.
+					int i = rndVerbs.Next(0, maxSent);
 					var Item = Items[i];
 					string pronoun = "";
 					ModelVerbs Verbs = new ModelVerbs();
@@ -277,10 +275,9 @@ namespace Language.ViewModel
 				}
 				for (var j = 1; j < 5; j++)
 				{
-					// Same range as the verb picker: with maxSent = 10, i is 1 to 8, so the first
-					// and last sentences never appear. Picks are independent, so one sentence can
-					// fill several of the four lines.
-					int i = rndLines.Next(1, maxSent - 1);
+					// Same range as the verb picker: with maxSent = 10, i is 0 to 9. Picks are
+					// independent, so one sentence can fill several of the four lines.
+					int i = rndLines.Next(0, maxSent);
 					var Item = Items[i];
 					DisplaySentence(j, Item);
 					Answers[j] = Item.Answer;
@@ -294,7 +291,7 @@ namespace Language.ViewModel
 			}
 		}
 
-		async void GetAllGrammarSentence()
+		async Task GetAllGrammarSentence()
 		{
 			try
 			{
@@ -315,14 +312,13 @@ namespace Language.ViewModel
 				{
 					string answer = s.Answer.ToLower();
 					string sentence = s.Sentence;
-					// The answer is located case-sensitively in the full sentence. Text before it
+					// The answer is located in the full sentence, whatever its case. Text before it
 					// becomes the pronoun (line start), and text after it becomes the line end.
 					// Example: "Ik ben thuis" with answer "ben" gives Pronoun "Ik " and Sentence "
-					// thuis". If the answer is missing, x is -1, so Substring starts at
-					// answer.Length - 1 and cuts the start of the sentence.
-					int x = sentence.IndexOf(s.Answer);
+					// thuis". If the answer is missing, the whole sentence is the line end.
+					int x = sentence.ToLower().IndexOf(answer);
 					if (x>0) { s.Pronoun = sentence.Substring(0,x); }
-					s.Sentence = sentence.Substring(x + answer.Length);
+					s.Sentence = x < 0 ? sentence : sentence.Substring(x + answer.Length);
 				}
 				// When the chapter has no grammar sentences, dictionary words are used instead:
 				// the foreign article is the answer and the local article plus word is the hint.
@@ -445,8 +441,7 @@ namespace Language.ViewModel
 					Kleur = Microsoft.Maui.Graphics.Colors.White;
 				}
 				// The solution shows from the fifth check onward, since counter starts at 0 and is
-				// raised after each check. Once set, visiblesolution is never cleared here, so
-				// later rounds show solutions on their first wrong check.
+				// raised after each check. Next clears visiblesolution for a new round.
 				if (counter>3)
 				{
 					visiblesolution = true;
@@ -595,9 +590,10 @@ namespace Language.ViewModel
 		[RelayCommand]
 		async Task ExecuteNext()
 		{
-			// Resetting counter gives the new set of sentences its own count of tries before
-			// solutions appear.
+			// Resetting counter and the solution flag gives the new set of sentences its own count
+			// of tries before solutions appear.
 			counter = 0;
+			visiblesolution = false;
 			if (this.Model == 11)
 			{
 				
@@ -631,9 +627,9 @@ namespace Language.ViewModel
 				var tmp = await Shell.Current.DisplayActionSheet("Verb conjugation", null, null, actionButtons);
 				if (!string.IsNullOrEmpty(tmp))
 				{
-					// The chosen entry is "pronoun form", so token 1 is the conjugated form. If a
-					// pronoun or form contains spaces, only its second word is used.
-					tmp = tmp.Split(' ')[1];
+					// The chosen entry is "pronoun form", so the text after the first space is the
+					// conjugated form, also when the form contains spaces.
+					tmp = tmp.Substring(tmp.IndexOf(' ') + 1);
 					switch (nr)
 					{
 						case 1:
@@ -665,22 +661,18 @@ namespace Language.ViewModel
 		/// Model selects the exercise: 11 means verb conjugation sentences with the help button
 		/// shown, 10 means grammar sentences. Other values load nothing.
 		/// </summary>
-		partial void OnModelChanged(int value)
+		async partial void OnModelChanged(int value)
 		{
 			if (this.Model == 11)
 			{
-				GetAllSentence();
-				// GetAllSentence is async void and is not awaited, so this runs before Items and
-				// maxSent are filled on a first load; with maxSent still 0 it returns early and no
-				// lines are shown until Next is pressed.
+				// The sentences are loaded before they are shown.
+				await GetAllSentence();
 				DisplayAllSentences();
 				HelpVisible = true;
 			}
 			else if (this.Model == 10)
 			{
-				GetAllGrammarSentence();
-				// Same ordering as the verb model: GetAllGrammarSentence is not awaited, so this
-				// usually sees the previous maxSent rather than the freshly loaded count.
+				await GetAllGrammarSentence();
 				DisplayAllGrammarSentences();
 			}
 			

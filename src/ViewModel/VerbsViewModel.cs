@@ -142,7 +142,7 @@ public partial class VerbsViewModel : BaseViewModel
         }
     }
 
-    partial void OnChapterChanged(int value)
+    async partial void OnChapterChanged(int value)
     {
         // A zero chapter means navigation passed none, so level and chapter come from Global
         // instead. Level is assigned before Chapter because GetAllVerbs reads Level.
@@ -153,14 +153,14 @@ public partial class VerbsViewModel : BaseViewModel
         }
         if (Chapter != 0)
         {
-            GetAllVerbs();
+            await GetAllVerbs();
             // index starts at 0, so the first verb of the chapter is shown first.
             verbnumber = VerbNumbers[index];
             FillData();
         }
     }
 
-    async void GetAllVerbs()
+    async Task GetAllVerbs()
     {
         var query = await dataStoreLessonVerb.GetItemsAsync(Level, Chapter);
         foreach (var item in query)
