@@ -33,7 +33,11 @@ public class NavigationTests
 
         await main.ExecuteTestCommand.ExecuteAsync(null);
 
-        Assert.Equal([1, 3, 4, 6, 7], AppHost.Current<LessonViewModel>(shell).Items.Select(l => l.Id));
+        var lessons = AppHost.Current<LessonViewModel>(shell);
+        Assert.Equal([1, 3, 4, 6, 7], lessons.Items.Select(l => l.Id));
+        // Without a chapter title the lessons still open.
+        await lessons.TabItemCommand.ExecuteAsync(lessons.Items.Single(l => l.Id == 4));
+        Assert.IsType<DictionaryViewModel>(shell.CurrentPage.BindingContext);
     }
 
     [Theory]

@@ -100,35 +100,35 @@ namespace Language.ViewModel
                     await Shell.Current.GoToAsync($"{nameof(ExplicationPage)}?{nameof(ExplicationViewModel.Level)}={Level}&{nameof(ExplicationViewModel.Chapter)}={Chapter}&{nameof(ExplicationViewModel.Lesson)}={item.Id}");
                     break;
                 case 2:   // Aussprache
-                    await Shell.Current.GoToAsync($"{nameof(PronunciationPage)}?{nameof(PronunciationViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle)}&{nameof(PronunciationViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&");
+                    await Shell.Current.GoToAsync($"{nameof(PronunciationPage)}?{nameof(PronunciationViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle ?? "")}&{nameof(PronunciationViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&");
                     break;
                 case 3:   // Grammatik
                     await Shell.Current.GoToAsync($"{nameof(GrammarPage)}?{nameof(GrammarViewModel.Level)}={Level}&{nameof(GrammarViewModel.Chapter)}={Chapter}");
                     break;
                 case 4:  // Wörterbuch
-                    await Shell.Current.GoToAsync($"{nameof(DictionaryPage)}?{nameof(DictionaryViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle)}&{nameof(DictionaryViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(DictionaryViewModel.Level)}={Level}&{nameof(DictionaryViewModel.Chapter)}={Chapter}");
+                    await Shell.Current.GoToAsync($"{nameof(DictionaryPage)}?{nameof(DictionaryViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle ?? "")}&{nameof(DictionaryViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(DictionaryViewModel.Level)}={Level}&{nameof(DictionaryViewModel.Chapter)}={Chapter}");
                     break;
                 case 5:  // Verben
-                    await Shell.Current.GoToAsync($"{nameof(VerbsPage)}?{nameof(VerbsViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle)}&{nameof(VerbsViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(VerbsViewModel.Level)}={Level}&{nameof(VerbsViewModel.Chapter)}={Chapter}");
+                    await Shell.Current.GoToAsync($"{nameof(VerbsPage)}?{nameof(VerbsViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle ?? "")}&{nameof(VerbsViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(VerbsViewModel.Level)}={Level}&{nameof(VerbsViewModel.Chapter)}={Chapter}");
                     break;
                 case 6:  // Erkennung
-                    await Shell.Current.GoToAsync($"{nameof(RecognizePage)}?{nameof(RecognizeViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle)}&{nameof(RecognizeViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(RecognizeViewModel.Level)}={Level}&{nameof(RecognizeViewModel.Chapter)}={Chapter}");
+                    await Shell.Current.GoToAsync($"{nameof(RecognizePage)}?{nameof(RecognizeViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle ?? "")}&{nameof(RecognizeViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(RecognizeViewModel.Level)}={Level}&{nameof(RecognizeViewModel.Chapter)}={Chapter}");
                     break;
                 case 7:  // Sätze
-                    await Shell.Current.GoToAsync($"{nameof(SentencePage)}?{nameof(SentenceViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle)}&{nameof(SentenceViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(SentenceViewModel.Level)}={Level}&{nameof(SentenceViewModel.Chapter)}={Chapter}");
+                    await Shell.Current.GoToAsync($"{nameof(SentencePage)}?{nameof(SentenceViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle ?? "")}&{nameof(SentenceViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(SentenceViewModel.Level)}={Level}&{nameof(SentenceViewModel.Chapter)}={Chapter}");
                     break;
                 case 8:  // Sätze bilden
-                    await Shell.Current.GoToAsync($"{nameof(MakeSentencePage)}?{nameof(MakeSentenceViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle)}&{nameof(MakeSentenceViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(MakeSentenceViewModel.Level)}={Level}&{nameof(MakeSentenceViewModel.Chapter)}={Chapter}");
+                    await Shell.Current.GoToAsync($"{nameof(MakeSentencePage)}?{nameof(MakeSentenceViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle ?? "")}&{nameof(MakeSentenceViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(MakeSentenceViewModel.Level)}={Level}&{nameof(MakeSentenceViewModel.Chapter)}={Chapter}");
                     break;
                 case 9:  // Kombination
-                    await Shell.Current.GoToAsync($"{nameof(CombinePage)}?{nameof(CombineViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle)}&{nameof(CombineViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(CombineViewModel.Level)}={Level}&{nameof(CombineViewModel.Chapter)}={Chapter}");
+                    await Shell.Current.GoToAsync($"{nameof(CombinePage)}?{nameof(CombineViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle ?? "")}&{nameof(CombineViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(CombineViewModel.Level)}={Level}&{nameof(CombineViewModel.Chapter)}={Chapter}");
                     break;
                 // Ids 10 and 11 open the same page and differ only in the Model value.
                 case 11:  // Perfekt
-                    await Shell.Current.GoToAsync($"{nameof(VerbSentencePage)}?{nameof(VerbSentenceViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle)}&{nameof(VerbSentenceViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(VerbSentenceViewModel.Level)}={Level}&{nameof(VerbSentenceViewModel.Chapter)}={Chapter}&{nameof(VerbSentenceViewModel.Model)}={model}");
+                    await Shell.Current.GoToAsync($"{nameof(VerbSentencePage)}?{nameof(VerbSentenceViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle ?? "")}&{nameof(VerbSentenceViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(VerbSentenceViewModel.Level)}={Level}&{nameof(VerbSentenceViewModel.Chapter)}={Chapter}&{nameof(VerbSentenceViewModel.Model)}={model}");
                     break;
                 case 10:  // Präsens
-                    await Shell.Current.GoToAsync($"{nameof(VerbSentencePage)}?{nameof(VerbSentenceViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle)}&{nameof(VerbSentenceViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(VerbSentenceViewModel.Level)}={Level}&{nameof(VerbSentenceViewModel.Chapter)}={Chapter}&{nameof(VerbSentenceViewModel.Model)}={model}");
+                    await Shell.Current.GoToAsync($"{nameof(VerbSentencePage)}?{nameof(VerbSentenceViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle ?? "")}&{nameof(VerbSentenceViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(VerbSentenceViewModel.Level)}={Level}&{nameof(VerbSentenceViewModel.Chapter)}={Chapter}&{nameof(VerbSentenceViewModel.Model)}={model}");
                     break;
                 case 12:  // Spelling
                     await Shell.Current.GoToAsync($"{nameof(SpellingPage)}?{nameof(SpellingViewModel.Level)}={Level}&{nameof(SpellingViewModel.Chapter)}={Chapter}");
