@@ -172,9 +172,10 @@ public class ExerciseTests
         Assert.Equal(6, Descendants(page).OfType<Polyline>().Count(l => l.IsVisible));
         Assert.True(Property<bool>(combine, $"Line{TranslationOf(combine, 3)}3Visible"));
         // The chapter's first word is drawn too.
-        for (int round = 0; round < 100 && !Enumerable.Range(1, 6).Any(k => Property<string>(combine, $"Word{k}") == combine.Items[0].Foreign); round++)
+        string[] Words() => Enumerable.Range(1, 6).Select(k => Property<string>(combine, $"Word{k}")).ToArray();
+        for (int round = 0; round < 100 && !Words().Contains(combine.Items[0].Foreign); round++)
             await combine.ExecuteNextCommand.ExecuteAsync(null);
-        Assert.Contains(combine.Items[0].Foreign, Enumerable.Range(1, 6).Select(k => Property<string>(combine, $"Word{k}")));
+        Assert.Contains(combine.Items[0].Foreign, Words());
         Tap(page, "Menu");
         Assert.IsType<LessonViewModel>(shell.CurrentPage.BindingContext);
     }

@@ -289,8 +289,8 @@ public class Global
     public static int[] RandomItems(int MaxArray, int MaxNew)
     {
         Random random = new();
-        int[] returnValue = new int[Math.Min(MaxNew, MaxArray)];
         if (MaxNew > MaxArray) MaxNew = MaxArray;
+        int[] returnValue = new int[MaxNew];
         // Slots are pre-filled with -1 so that index 0 can still be drawn; zeroed slots would
         // count 0 as already used.
         for (int i = 0; i < MaxNew; i++) returnValue[i] = -1;

@@ -93,6 +93,9 @@ namespace Language.ViewModel
             // The lesson Id is passed as Model, so VerbSentencePage can tell Präsens (10) from
             // Perfekt (11).
             int model = item.Id;
+            // Texts go into the query escaped, so an "&" or "=" in them stays part of the value.
+            var title = Uri.EscapeDataString(ChapterTitle ?? "");
+            var explication = Uri.EscapeDataString(item.LocalExplication);
             // Each Id maps to one page. Unknown Ids do nothing.
             switch (item.Id)
             {
@@ -100,35 +103,35 @@ namespace Language.ViewModel
                     await Shell.Current.GoToAsync($"{nameof(ExplicationPage)}?{nameof(ExplicationViewModel.Level)}={Level}&{nameof(ExplicationViewModel.Chapter)}={Chapter}&{nameof(ExplicationViewModel.Lesson)}={item.Id}");
                     break;
                 case 2:   // Aussprache
-                    await Shell.Current.GoToAsync($"{nameof(PronunciationPage)}?{nameof(PronunciationViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle ?? "")}&{nameof(PronunciationViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&");
+                    await Shell.Current.GoToAsync($"{nameof(PronunciationPage)}?{nameof(PronunciationViewModel.ChapterTitle)}={title}&{nameof(PronunciationViewModel.LessonExplication)}={explication}&");
                     break;
                 case 3:   // Grammatik
                     await Shell.Current.GoToAsync($"{nameof(GrammarPage)}?{nameof(GrammarViewModel.Level)}={Level}&{nameof(GrammarViewModel.Chapter)}={Chapter}");
                     break;
                 case 4:  // Wörterbuch
-                    await Shell.Current.GoToAsync($"{nameof(DictionaryPage)}?{nameof(DictionaryViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle ?? "")}&{nameof(DictionaryViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(DictionaryViewModel.Level)}={Level}&{nameof(DictionaryViewModel.Chapter)}={Chapter}");
+                    await Shell.Current.GoToAsync($"{nameof(DictionaryPage)}?{nameof(DictionaryViewModel.ChapterTitle)}={title}&{nameof(DictionaryViewModel.LessonExplication)}={explication}&{nameof(DictionaryViewModel.Level)}={Level}&{nameof(DictionaryViewModel.Chapter)}={Chapter}");
                     break;
                 case 5:  // Verben
-                    await Shell.Current.GoToAsync($"{nameof(VerbsPage)}?{nameof(VerbsViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle ?? "")}&{nameof(VerbsViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(VerbsViewModel.Level)}={Level}&{nameof(VerbsViewModel.Chapter)}={Chapter}");
+                    await Shell.Current.GoToAsync($"{nameof(VerbsPage)}?{nameof(VerbsViewModel.ChapterTitle)}={title}&{nameof(VerbsViewModel.LessonExplication)}={explication}&{nameof(VerbsViewModel.Level)}={Level}&{nameof(VerbsViewModel.Chapter)}={Chapter}");
                     break;
                 case 6:  // Erkennung
-                    await Shell.Current.GoToAsync($"{nameof(RecognizePage)}?{nameof(RecognizeViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle ?? "")}&{nameof(RecognizeViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(RecognizeViewModel.Level)}={Level}&{nameof(RecognizeViewModel.Chapter)}={Chapter}");
+                    await Shell.Current.GoToAsync($"{nameof(RecognizePage)}?{nameof(RecognizeViewModel.ChapterTitle)}={title}&{nameof(RecognizeViewModel.LessonExplication)}={explication}&{nameof(RecognizeViewModel.Level)}={Level}&{nameof(RecognizeViewModel.Chapter)}={Chapter}");
                     break;
                 case 7:  // Sätze
-                    await Shell.Current.GoToAsync($"{nameof(SentencePage)}?{nameof(SentenceViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle ?? "")}&{nameof(SentenceViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(SentenceViewModel.Level)}={Level}&{nameof(SentenceViewModel.Chapter)}={Chapter}");
+                    await Shell.Current.GoToAsync($"{nameof(SentencePage)}?{nameof(SentenceViewModel.ChapterTitle)}={title}&{nameof(SentenceViewModel.LessonExplication)}={explication}&{nameof(SentenceViewModel.Level)}={Level}&{nameof(SentenceViewModel.Chapter)}={Chapter}");
                     break;
                 case 8:  // Sätze bilden
-                    await Shell.Current.GoToAsync($"{nameof(MakeSentencePage)}?{nameof(MakeSentenceViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle ?? "")}&{nameof(MakeSentenceViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(MakeSentenceViewModel.Level)}={Level}&{nameof(MakeSentenceViewModel.Chapter)}={Chapter}");
+                    await Shell.Current.GoToAsync($"{nameof(MakeSentencePage)}?{nameof(MakeSentenceViewModel.ChapterTitle)}={title}&{nameof(MakeSentenceViewModel.LessonExplication)}={explication}&{nameof(MakeSentenceViewModel.Level)}={Level}&{nameof(MakeSentenceViewModel.Chapter)}={Chapter}");
                     break;
                 case 9:  // Kombination
-                    await Shell.Current.GoToAsync($"{nameof(CombinePage)}?{nameof(CombineViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle ?? "")}&{nameof(CombineViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(CombineViewModel.Level)}={Level}&{nameof(CombineViewModel.Chapter)}={Chapter}");
+                    await Shell.Current.GoToAsync($"{nameof(CombinePage)}?{nameof(CombineViewModel.ChapterTitle)}={title}&{nameof(CombineViewModel.LessonExplication)}={explication}&{nameof(CombineViewModel.Level)}={Level}&{nameof(CombineViewModel.Chapter)}={Chapter}");
                     break;
                 // Ids 10 and 11 open the same page and differ only in the Model value.
                 case 11:  // Perfekt
-                    await Shell.Current.GoToAsync($"{nameof(VerbSentencePage)}?{nameof(VerbSentenceViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle ?? "")}&{nameof(VerbSentenceViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(VerbSentenceViewModel.Level)}={Level}&{nameof(VerbSentenceViewModel.Chapter)}={Chapter}&{nameof(VerbSentenceViewModel.Model)}={model}");
+                    await Shell.Current.GoToAsync($"{nameof(VerbSentencePage)}?{nameof(VerbSentenceViewModel.ChapterTitle)}={title}&{nameof(VerbSentenceViewModel.LessonExplication)}={explication}&{nameof(VerbSentenceViewModel.Level)}={Level}&{nameof(VerbSentenceViewModel.Chapter)}={Chapter}&{nameof(VerbSentenceViewModel.Model)}={model}");
                     break;
                 case 10:  // Präsens
-                    await Shell.Current.GoToAsync($"{nameof(VerbSentencePage)}?{nameof(VerbSentenceViewModel.ChapterTitle)}={Uri.EscapeDataString(ChapterTitle ?? "")}&{nameof(VerbSentenceViewModel.LessonExplication)}={Uri.EscapeDataString(item.LocalExplication)}&{nameof(VerbSentenceViewModel.Level)}={Level}&{nameof(VerbSentenceViewModel.Chapter)}={Chapter}&{nameof(VerbSentenceViewModel.Model)}={model}");
+                    await Shell.Current.GoToAsync($"{nameof(VerbSentencePage)}?{nameof(VerbSentenceViewModel.ChapterTitle)}={title}&{nameof(VerbSentenceViewModel.LessonExplication)}={explication}&{nameof(VerbSentenceViewModel.Level)}={Level}&{nameof(VerbSentenceViewModel.Chapter)}={Chapter}&{nameof(VerbSentenceViewModel.Model)}={model}");
                     break;
                 case 12:  // Spelling
                     await Shell.Current.GoToAsync($"{nameof(SpellingPage)}?{nameof(SpellingViewModel.Level)}={Level}&{nameof(SpellingViewModel.Chapter)}={Chapter}");
