@@ -81,7 +81,8 @@ public static class AppHost
         return Current<T>(shell);
     }
 
-    public const string Played = "[audio] played 444 bytes";
+    /// <summary>A sound played, and its player released after it.</summary>
+    public const string Played = "[audio] played 444 bytes\n[audio] player released";
 
     public static string[] FlyoutTitles(Shell shell) => shell.Items.Where(i => i.IsVisible).Select(i => i.Title).ToArray();
 

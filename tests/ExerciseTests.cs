@@ -206,6 +206,12 @@ public class ExerciseTests
         var output = await AppHost.Output(() => sentences.ExecuteHelpCommand.ExecuteAsync("1"));
         Assert.Contains(string.Join(" | ", Pronouns.Zip(Forms[verb], (p, f) => $"{p} {f}")), output);
         Assert.Equal(Forms[verb][person], sentences.Line1Text);
+        // A pronoun that holds a space stays out of the chosen form.
+        Global.Pronoun3 = "il / elle";
+        HeadlessPlatform.ActionSheetChoice = $"il / elle {Forms[verb][2]}";
+        await sentences.ExecuteHelpCommand.ExecuteAsync("1");
+        Assert.Equal(Forms[verb][2], sentences.Line1Text);
+        sentences.Line1Text = Forms[verb][person];
 
         await sentences.ExecuteCheckCommand.ExecuteAsync(null);
         Assert.Equal(("Fouten", Colors.White, "??", Colors.Red), (sentences.Result, sentences.Line1Color, sentences.Line2Text, sentences.Line2Color));

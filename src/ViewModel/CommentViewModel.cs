@@ -130,8 +130,8 @@ namespace Language.ViewModel
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.Message);
-                return null;
+                await Application.Current.MainPage.DisplayAlert("Alert", "error: " + ex.Message, "Ok");
+                return new List<ModelList>();
             }
         }
 
@@ -152,8 +152,8 @@ namespace Language.ViewModel
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.Message);
-                return null;
+                await Application.Current.MainPage.DisplayAlert("Alert", "error: " + ex.Message, "Ok");
+                return new List<ModelList>();
             }
         }
 

@@ -148,7 +148,10 @@ namespace Language.ViewModel
 			try
 			{
                 #pragma warning disable CA1416
-                IAudioPlayer player = audioManager.CreatePlayer(Global.ReturnStream(word));
+                var stream = Global.ReturnStream(word);
+                IAudioPlayer player = audioManager.CreatePlayer(stream);
+				// The player and its stream are released once the sound has ended.
+				player.PlaybackEnded += (s, e) => { player.Dispose(); stream.Dispose(); };
 				player.Play();
 				#pragma warning restore CA1416
 			}

@@ -89,7 +89,10 @@ public partial class PronunciationViewModel : BaseViewModel
 		try
 		{
 			// A failure to open or play the clip is swallowed, so the tap does nothing.
-			var player = audioManager.CreatePlayer(Global.ReturnStream(word));
+			var stream = Global.ReturnStream(word);
+			var player = audioManager.CreatePlayer(stream);
+			// The player and its stream are released once the clip has ended.
+			player.PlaybackEnded += (s, e) => { player.Dispose(); stream.Dispose(); };
 			player.Play();
 		}
 		catch (Exception ex)

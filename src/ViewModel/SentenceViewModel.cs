@@ -153,9 +153,11 @@ public partial class SentenceViewModel : BaseViewModel
     {
         try
         {
-            audioManager
-            .CreatePlayer(Global.ReturnStream(word))
-            .Play();
+            var stream = Global.ReturnStream(word);
+            var player = audioManager.CreatePlayer(stream);
+            // The player and its stream are released once the sentence has ended.
+            player.PlaybackEnded += (s, e) => { player.Dispose(); stream.Dispose(); };
+            player.Play();
         }
         catch (Exception) { }
     }

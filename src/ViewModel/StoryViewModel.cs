@@ -183,7 +183,10 @@ public partial class StoryViewModel : BaseViewModel
         {
             // Any failure to open or play the stream is swallowed, so a missing sound never
             // interrupts the lookup.
-            var player = audioManager.CreatePlayer(Global.ReturnStream(word));
+            var stream = Global.ReturnStream(word);
+            var player = audioManager.CreatePlayer(stream);
+            // The player and its stream are released once the sound has ended.
+            player.PlaybackEnded += (s, e) => { player.Dispose(); stream.Dispose(); };
             player.Play();
         }
         catch (Exception ) { return; }

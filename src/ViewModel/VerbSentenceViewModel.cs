@@ -627,9 +627,9 @@ namespace Language.ViewModel
 				var tmp = await Shell.Current.DisplayActionSheet("Verb conjugation", null, null, actionButtons);
 				if (!string.IsNullOrEmpty(tmp))
 				{
-					// The chosen entry is "pronoun form", so the text after the first space is the
-					// conjugated form, also when the form contains spaces.
-					tmp = tmp.Substring(tmp.IndexOf(' ') + 1);
+					// The chosen entry is "pronoun form": its place in the list gives the conjugated
+					// form, also when the pronoun or the form contains spaces.
+					tmp = new[] { Verb.ForeignPresent1, Verb.ForeignPresent2, Verb.ForeignPresent3, Verb.ForeignPresent4, Verb.ForeignPresent5, Verb.ForeignPresent6 }[Array.IndexOf(actionButtons, tmp)];
 					switch (nr)
 					{
 						case 1:

@@ -371,7 +371,9 @@ public partial class VerbsViewModel : BaseViewModel
     {
         try
         {
-            var audioPlayer = audioManager.CreatePlayer(Global.ReturnStream(word));
+            // The player and its stream are released when the sound has ended.
+            using var stream = Global.ReturnStream(word);
+            using var audioPlayer = audioManager.CreatePlayer(stream);
             audioPlayer.Play();
             // Polling until playback ends makes this method finish only after the sound has
             // finished, which is what lets the pronoun and the form play one after the other.

@@ -1,6 +1,6 @@
 // Stand-in for Plugin.Maui.Audio (not served by the package registry) and for the device's audio:
 // only the members the app calls. A player reads the stream it is given and reports how many bytes
-// it played; there is no sound device here.
+// it played, and that it is released when disposed; there is no sound device here.
 using Microsoft.Maui.Hosting;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -11,9 +11,10 @@ public interface IAudioManager
     IAudioPlayer CreatePlayer(Stream audioStream);
 }
 
-public interface IAudioPlayer
+public interface IAudioPlayer : IDisposable
 {
     bool IsPlaying { get; }
+    event EventHandler PlaybackEnded;
     void Play();
 }
 
@@ -26,6 +27,7 @@ class AudioPlayer(Stream audioStream) : IAudioPlayer
 {
     // Playback ends as soon as the stream is read, so IsPlaying is true only inside Play.
     public bool IsPlaying { get; private set; }
+    public event EventHandler? PlaybackEnded;
 
     public void Play()
     {
@@ -37,7 +39,10 @@ class AudioPlayer(Stream audioStream) : IAudioPlayer
             played += read;
         IsPlaying = false;
         Console.WriteLine($"[audio] played {played} bytes");
+        PlaybackEnded?.Invoke(this, EventArgs.Empty);
     }
+
+    public void Dispose() => Console.WriteLine("[audio] player released");
 }
 
 public static class AudioExtensions
