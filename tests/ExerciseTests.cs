@@ -211,6 +211,7 @@ public class ExerciseTests
         HeadlessPlatform.ActionSheetChoice = $"il / elle {Forms[verb][2]}";
         await sentences.ExecuteHelpCommand.ExecuteAsync("1");
         Assert.Equal(Forms[verb][2], sentences.Line1Text);
+        Global.Pronoun3 = Pronouns[2];
         sentences.Line1Text = Forms[verb][person];
 
         await sentences.ExecuteCheckCommand.ExecuteAsync(null);
