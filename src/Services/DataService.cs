@@ -178,10 +178,13 @@ public class DataService
         {
             Global.itemsDef = new List<ModelDictionary>();
             string indefArtMale = "", indefArtFemale = "", indefArtNeut = "", 
-                x1 = "", x2= "", x3= "", x4= "", x5= "", x6= "";
+                foreignPronoun1 = "", foreignPronoun2 = "", foreignPronoun3 = "",
+                foreignPronoun4 = "", foreignPronoun5 = "", foreignPronoun6 = "";
             string defArtMale = "", defArtFemale = "", defArtNeut = "", 
-                y1 = "", y2= "", y3= "", y4= "", y5= "", y6= "";
-            string z1 = "", z2 = "", z3 = "", z4 = "", z5 = "", z6 = "";
+                localPronoun1 = "", localPronoun2 = "", localPronoun3 = "",
+                localPronoun4 = "", localPronoun5 = "", localPronoun6 = "";
+            string localIndefArtMale = "", localIndefArtFemale = "", localIndefArtNeut = "",
+                localDefArtMale = "", localDefArtFemale = "", localDefArtNeut = "";
 
             using StringReader strReader = new StringReader(Global.ReadFromZipfile(Global.FilenameDefaults));
             string? line = strReader.ReadLine();
@@ -200,30 +203,27 @@ public class DataService
                         defArtMale = temp[5];
                         defArtFemale = temp[6];
                         defArtNeut = temp[7];
-                        x1 = temp[8];
-                        x2 = temp[9];
-                        x3 = temp[10];
-                        x4 = temp[11];
-                        x5 = temp[12];
-                        x6 = temp[13];
+                        foreignPronoun1 = temp[8];
+                        foreignPronoun2 = temp[9];
+                        foreignPronoun3 = temp[10];
+                        foreignPronoun4 = temp[11];
+                        foreignPronoun5 = temp[12];
+                        foreignPronoun6 = temp[13];
                     }
                     if (language == Global.LocalLanguageID)
                     {
-                        // For the local language the articles are read into z and the pronouns
-                        // into y, while the foreign row fills indefArt, defArt and x; the pairs
-                        // below match them by position.
-                        z1 = temp[2];
-                        z2 = temp[3];
-                        z3 = temp[4];
-                        z4 = temp[5];
-                        z5 = temp[6];
-                        z6 = temp[7];
-                        y1 = temp[8];
-                        y2 = temp[9];
-                        y3 = temp[10];
-                        y4 = temp[11];
-                        y5 = temp[12];
-                        y6 = temp[13];
+                        localIndefArtMale = temp[2];
+                        localIndefArtFemale = temp[3];
+                        localIndefArtNeut = temp[4];
+                        localDefArtMale = temp[5];
+                        localDefArtFemale = temp[6];
+                        localDefArtNeut = temp[7];
+                        localPronoun1 = temp[8];
+                        localPronoun2 = temp[9];
+                        localPronoun3 = temp[10];
+                        localPronoun4 = temp[11];
+                        localPronoun5 = temp[12];
+                        localPronoun6 = temp[13];
                     }
                 }
                 else DataFiles.WriteError(nameof(FillListDefaultData), $"Default wrong length {temp.Length}");
@@ -232,18 +232,18 @@ public class DataService
             
             // The six article pairs come first, then the six pronoun pairs, always twelve entries;
             // fields that no row filled stay as empty strings.
-            AddItemDefData(z1, indefArtMale);
-            AddItemDefData(z2, indefArtFemale);
-            AddItemDefData(z3, indefArtNeut);
-            AddItemDefData(z4, defArtMale);
-            AddItemDefData(z5, defArtFemale);
-            AddItemDefData(z6, defArtNeut);
-            AddItemDefData(y1, x1);
-            AddItemDefData(y2, x2);
-            AddItemDefData(y3, x3);
-            AddItemDefData(y4, x4);
-            AddItemDefData(y5, x5);
-            AddItemDefData(y6, x6);
+            AddItemDefData(localIndefArtMale, indefArtMale);
+            AddItemDefData(localIndefArtFemale, indefArtFemale);
+            AddItemDefData(localIndefArtNeut, indefArtNeut);
+            AddItemDefData(localDefArtMale, defArtMale);
+            AddItemDefData(localDefArtFemale, defArtFemale);
+            AddItemDefData(localDefArtNeut, defArtNeut);
+            AddItemDefData(localPronoun1, foreignPronoun1);
+            AddItemDefData(localPronoun2, foreignPronoun2);
+            AddItemDefData(localPronoun3, foreignPronoun3);
+            AddItemDefData(localPronoun4, foreignPronoun4);
+            AddItemDefData(localPronoun5, foreignPronoun5);
+            AddItemDefData(localPronoun6, foreignPronoun6);
         }
         catch (Exception e) { DataFiles.WriteError(nameof(FillListDefaultData), e.Message); }
     }

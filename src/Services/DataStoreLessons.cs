@@ -36,19 +36,19 @@ public class DataStoreLessons : IDataStore<ModelLesson>
                     if (varStr.Length == 5)
                     {
                         var id = Convert.ToInt32(varStr[0]);
-                        var spanish = varStr[1];
-                        var spanishExplication = varStr[2];
-                        var english = varStr[3];
-                        var englishExplication = varStr[4];
+                        var local = varStr[1];
+                        var localExplication = varStr[2];
+                        var foreign = varStr[3];
+                        var foreignExplication = varStr[4];
                         // The file order is local text then local explanation, which is not the
                         // order of the properties set here.
                         this.items.Add(new ModelLesson
                         {
                             Id = id, 
-                            Local = spanish,
-                            Foreign = english,
-                            LocalExplication = spanishExplication,
-                            ForeignExplication = englishExplication
+                            Local = local,
+                            Foreign = foreign,
+                            LocalExplication = localExplication,
+                            ForeignExplication = foreignExplication
                         });
                     }
                     line = sr.ReadLine();

@@ -34,15 +34,15 @@ public class DataStoreMenu : IDataStore<ModelMenu>
                     if (varStr.Length == 5)
                     {
                         var id = Convert.ToInt32(varStr[0]);
-                        var level2 = Convert.ToInt32(varStr[1]);
-                        var chapter2 = Convert.ToInt32(varStr[2]);
-                        var lesson2 = Convert.ToInt32(varStr[3]);
+                        var level = Convert.ToInt32(varStr[1]);
+                        var chapter = Convert.ToInt32(varStr[2]);
+                        var lesson = Convert.ToInt32(varStr[3]);
                         this.items.Add(new ModelMenu
                         {
                             Id = id,
-                            Level = level2,
-                            Chapter = chapter2,
-                            Lesson = lesson2,
+                            Level = level,
+                            Chapter = chapter,
+                            Lesson = lesson,
                         });
                     }
 

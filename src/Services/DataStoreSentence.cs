@@ -37,15 +37,15 @@ public class DataStoreSentence : IDataStore<ModelSentence>
                         var id = Convert.ToInt32(varStr[0]);
                         var level = Convert.ToInt32(varStr[1]);
                         var chapter = Convert.ToInt32(varStr[2]);
-                        var spanish = varStr[3];
-                        var english = varStr[4];
+                        var local = varStr[3];
+                        var foreign = varStr[4];
                         this.items.Add(new ModelSentence
                         {
                             Id = id,
                             Level = level,
                             Chapter = chapter,
-                            SentenceLocal = spanish,
-                            SentenceForeign = english,
+                            SentenceLocal = local,
+                            SentenceForeign = foreign,
                         });
                     }
                     line = sr.ReadLine();

@@ -26,26 +26,26 @@ public class DataStoreVerbSentence : IDataStore<ModelVerbSentence>
             string? line = null;
             while ((line = textReader.ReadLine()) != null)
             {
-                var Line = line.Split('$');
+                var fields = line.Split('$');
                 // Only rows with exactly 7 '$'-separated fields are kept; others are skipped
                 // silently.
-                if (Line.Length == 7)
+                if (fields.Length == 7)
                 {
 
-                    // The first field is stored as Level, and Id stays at its default of 0.
-                    int ID = Convert.ToInt32(Line[0]);
-                    int Chapter = Convert.ToInt32(Line[1]);
-                    string Pronoun = Line[2];
+                    // Id stays at its default of 0.
+                    int Level = Convert.ToInt32(fields[0]);
+                    int Chapter = Convert.ToInt32(fields[1]);
+                    string Pronoun = fields[2];
                     int Person = 0;
                     // An empty person field becomes 0 instead of throwing.
-                    if (!string.IsNullOrEmpty(Line[3]))
+                    if (!string.IsNullOrEmpty(fields[3]))
                     {
-                        Person = Convert.ToInt32(Line[3]);
+                        Person = Convert.ToInt32(fields[3]);
                     }
-                    string VerbName = Line[4];
-                    int VerbNumber = Convert.ToInt32(Line[5]);
-                    string Sentence = Line[6];
-                    this.items.Add(new ModelVerbSentence { Level = ID, Chapter = Chapter, Pronoun = Pronoun, Person = Person, Sentence = Sentence, VerbName = VerbName, VerbNumber = VerbNumber });
+                    string VerbName = fields[4];
+                    int VerbNumber = Convert.ToInt32(fields[5]);
+                    string Sentence = fields[6];
+                    this.items.Add(new ModelVerbSentence { Level = Level, Chapter = Chapter, Pronoun = Pronoun, Person = Person, Sentence = Sentence, VerbName = VerbName, VerbNumber = VerbNumber });
                 }
             }
         }

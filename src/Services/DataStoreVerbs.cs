@@ -30,33 +30,33 @@ public class DataStoreVerbs : IDataStore<ModelVerbs>
             string? line = null;
             while ((line = textReader.ReadLine()) != null)
             {
-                var Line = line.Split('$');
+                var fields = line.Split('$');
                 // A row must split into exactly 33 '$'-separated fields, so "a$b" gives 2 fields.
                 // Rows with any other count are skipped without an error.
-                if (Line.Length == 33)
+                if (fields.Length == 33)
                 {
                     // A non-numeric first field throws here, which ends loading for all remaining
                     // lines.
-                    int ID = Convert.ToInt32(Line[00]);
-                    string NameLocal = Line[01];
+                    int ID = Convert.ToInt32(fields[00]);
+                    string NameLocal = fields[01];
 
                     // Fields 5 to 10 are the six local present forms, taken in person order.
-                    string PresentLocal1 = Line[05];
-                    string PresentLocal2 = Line[06];
-                    string PresentLocal3 = Line[07];
-                    string PresentLocal4 = Line[08];
-                    string PresentLocal5 = Line[09];
-                    string PresentLocal6 = Line[10];
+                    string PresentLocal1 = fields[05];
+                    string PresentLocal2 = fields[06];
+                    string PresentLocal3 = fields[07];
+                    string PresentLocal4 = fields[08];
+                    string PresentLocal5 = fields[09];
+                    string PresentLocal6 = fields[10];
 
-                    string NameForeign = Line[17];
-                    string NameForeignType = Line[19];
+                    string NameForeign = fields[17];
+                    string NameForeignType = fields[19];
                     // Fields 21 to 26 are the six foreign present forms, taken in person order.
-                    string PresentForeign1 = Line[21];
-                    string PresentForeign2 = Line[22];
-                    string PresentForeign3 = Line[23];
-                    string PresentForeign4 = Line[24];
-                    string PresentForeign5 = Line[25];
-                    string PresentForeign6 = Line[26];
+                    string PresentForeign1 = fields[21];
+                    string PresentForeign2 = fields[22];
+                    string PresentForeign3 = fields[23];
+                    string PresentForeign4 = fields[24];
+                    string PresentForeign5 = fields[25];
+                    string PresentForeign6 = fields[26];
                     this.items.Add(new ModelVerbs
                     {
                         Id = ID,
