@@ -40,9 +40,9 @@ public class DataFiles
             if (string.IsNullOrEmpty(textSplit[0]))
                 textSplit[0] = "0";
             Global.User.Id = Convert.ToInt32(textSplit[0]);
-            Global.User.Name = (textSplit[1]);
-            Global.User.Email = (textSplit[2]);
-            Global.User.Country = (textSplit[3]);
+            Global.User.Name = textSplit[1];
+            Global.User.Email = textSplit[2];
+            Global.User.Country = textSplit[3];
         }
         return text;
     }

@@ -75,9 +75,9 @@ public class DataStoreChapters : IDataStore<ModelChapters>
 
     public async Task<IEnumerable<ModelChapters>> GetItemsAsync(int parLevel, int parChapter)
     {
-        // When ProgramType is 2 the level is ignored, so chapters with the same number at every
+        // In the basic course the level is ignored, so chapters with the same number at every
         // level are returned together.
-        if (Global.ProgramType == 2)
+        if (Global.ProgramType == Global.Type.Basic)
             return await Task.FromResult(items.FindAll(s => s.Chapter == parChapter));
         else
             return await Task.FromResult(items.FindAll(s => s.Level == parLevel && s.Chapter == parChapter));

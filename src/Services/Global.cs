@@ -163,18 +163,15 @@ public class Global
         try
         {
             if (string.IsNullOrEmpty(Word))
-            {
-                Word = "?";
                 return 3;
-            }
             Answer = (Answer ?? string.Empty).ToLower();
             Word = Word.ToLower();
-            if (Answer == Word) { rc = 0; return rc; }
+            if (Answer == Word) return 0;
 
             // Accents are stripped from the answer only, so Word must be written without these
             // accents to score 1. For example, "Été" becomes "été" and then "ete". "œ" becomes the
             // two letters "oe".
-            string NewWordwithoutAccent = Answer
+            string answerWithoutAccents = Answer
                                             .Replace("à", "a")
                                             .Replace("è", "e")
                                             .Replace("é", "e")
@@ -185,7 +182,7 @@ public class Global
                                             .Replace("ù", "u")
                                             .Replace("ñ", "n")
                                             .Replace("œ", "oe");
-            if (NewWordwithoutAccent == Word) { rc = 1; return rc; }
+            if (answerWithoutAccents == Word) return 1;
 
 
             rc = 2;
@@ -224,15 +221,12 @@ public class Global
 
                     using (StreamReader stream = new(zipEntry.Open()))
                     {
-                        byte[] mp3 = null!;
                         using (MemoryStream ms = new MemoryStream())
                         {
                             stream.BaseStream.CopyTo(ms);
-                            mp3 = ms.ToArray();
                             // Entries are stored XOR-ed with the key, so the raw bytes are not
                             // playable until decoded.
-                            mp3 = XorItToByte(PW, mp3);
-                            returnValue = new MemoryStream(mp3);
+                            returnValue = new MemoryStream(XorItToByte(PW, ms.ToArray()));
                         }
                     }
                 }
@@ -263,14 +257,11 @@ public class Global
 
                     using (StreamReader stream = new(zipEntry.Open()))
                     {
-                        byte[] mp3 = null!;
                         using MemoryStream ms = new();
                         // The whole entry is loaded into memory because the XOR step needs the
                         // byte array.
                         stream.BaseStream.CopyTo(ms);
-                        mp3 = ms.ToArray();
-                        mp3 = XorItToByte(PW, mp3);
-                        returnValue = Encoding.UTF8.GetString(mp3);
+                        returnValue = Encoding.UTF8.GetString(XorItToByte(PW, ms.ToArray()));
                     }
                 }
             }
@@ -296,19 +287,19 @@ public class Global
         for (int i = 0; i < MaxNew; i++) returnValue[i] = -1;
         for (int i = 0; i < MaxNew; i++)
         {
-            int Random;
-            bool AlReadyUsed;
+            int drawn;
+            bool alreadyUsed;
             do
             {
-                AlReadyUsed = false;
+                alreadyUsed = false;
                 // Redraws until the value is not already in the array. This retry loop needs
                 // MaxArray to be at least the number of picks.
-                Random = random.Next(0, MaxArray);
+                drawn = random.Next(0, MaxArray);
                 for (int j = 0; j < MaxNew; j++)
-                    if (returnValue[j] == Random)
-                        AlReadyUsed = true;
-            } while (AlReadyUsed);
-            returnValue[i] = Random;
+                    if (returnValue[j] == drawn)
+                        alreadyUsed = true;
+            } while (alreadyUsed);
+            returnValue[i] = drawn;
         }
         return returnValue;
     }
