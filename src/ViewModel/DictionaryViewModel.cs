@@ -85,9 +85,9 @@ namespace Language.ViewModel
 					if (!DeletedItems.Contains(item.Id))
 						Items.Add(item);
 
-				// Program type 2, chapter 9 also lists the chapter's sentences after its words,
+				// The basic course's chapter 9 also lists the chapter's sentences after its words,
 				// reusing the dictionary model with only Id and the two complete texts set.
-				if (Global.ProgramType == 2 && Chapter == 9)
+				if (Global.ProgramType == Global.Type.Basic && Chapter == 9)
 				{
 					var sentences = await dataStoreSentence.GetItemsAsync(Level, Chapter);
 					foreach (var sentence in sentences)
@@ -131,7 +131,7 @@ namespace Language.ViewModel
 
 			// Sentence entries (no Foreign word) take their audio by id instead, e.g. Id 12 plays
 			// "sent12.wav".
-			if (Global.ProgramType == 2 && Chapter == 9 && item.Foreign == null)
+			if (Global.ProgramType == Global.Type.Basic && Chapter == 9 && item.Foreign == null)
 			{
 				word = $"sent{item.Id}.wav";
 			}
@@ -161,15 +161,15 @@ namespace Language.ViewModel
 
 		#region Deletion
 		[RelayCommand]
-		async void Delete(Model.ModelDictionary itm)
+		async void Delete(Model.ModelDictionary item)
 		{
 			// The id is saved before the entry leaves the list, and the whole deleted-id list is
 			// written each time.
-			if (Items.Contains(itm))
+			if (Items.Contains(item))
 			{
-				DeletedItems.Add(itm.Id);
+				DeletedItems.Add(item.Id);
 				await DataFiles.SaveDeletedItems(DeletedItems);
-				Items.Remove(itm);
+				Items.Remove(item);
 			}
 		}
 		#endregion

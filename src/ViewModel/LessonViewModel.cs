@@ -49,12 +49,12 @@ namespace Language.ViewModel
                 var itemsLessons = await dataStoreLessons.GetItemsAsync(true);
                 // Menu entries for the current level and chapter. Each one's Lesson field holds
                 // the Id of a lesson offered there.
-                var foundLessions = listMenu.Where(s => s.Level == Level && s.Chapter == Chapter).ToList();
+                var foundLessons = listMenu.Where(s => s.Level == Level && s.Chapter == Chapter).ToList();
                 // Items follow the order of itemsLessons, not the menu order. Duplicate menu
                 // entries still add a lesson only once.
                 foreach (var item in itemsLessons)
                 {
-                    ModelMenu exists = foundLessions.FirstOrDefault(x => x.Lesson == item.Id);
+                    ModelMenu exists = foundLessons.FirstOrDefault(x => x.Lesson == item.Id);
                     if (exists != null)
                         Items.Add(item);
                 }
@@ -90,8 +90,8 @@ namespace Language.ViewModel
             // query values can still read them.
             Global.Level = Level;
             Global.Chapter = Chapter;
-            // The lesson Id is passed as Model, so VerbSentencePage can tell Präsens (10) from
-            // Perfekt (11).
+            // The lesson Id is passed as Model, so VerbSentencePage can tell the grammar sentences
+            // from the verb sentences.
             int model = item.Id;
             // Texts go into the query escaped, so an "&" or "=" in them stays part of the value.
             var title = Uri.EscapeDataString(ChapterTitle ?? "");
@@ -99,44 +99,44 @@ namespace Language.ViewModel
             // Each Id maps to one page. Unknown Ids do nothing.
             switch (item.Id)
             {
-                case 1:  // Erklärung
+                case (int)Global.Modul.Explication:
                     await Shell.Current.GoToAsync($"{nameof(ExplicationPage)}?{nameof(ExplicationViewModel.Level)}={Level}&{nameof(ExplicationViewModel.Chapter)}={Chapter}&{nameof(ExplicationViewModel.Lesson)}={item.Id}");
                     break;
-                case 2:   // Aussprache
+                case (int)Global.Modul.Pronunciation:
                     await Shell.Current.GoToAsync($"{nameof(PronunciationPage)}?{nameof(PronunciationViewModel.ChapterTitle)}={title}&{nameof(PronunciationViewModel.LessonExplication)}={explication}&");
                     break;
-                case 3:   // Grammatik
+                case (int)Global.Modul.Grammar:
                     await Shell.Current.GoToAsync($"{nameof(GrammarPage)}?{nameof(GrammarViewModel.Level)}={Level}&{nameof(GrammarViewModel.Chapter)}={Chapter}");
                     break;
-                case 4:  // Wörterbuch
+                case (int)Global.Modul.Dictionary:
                     await Shell.Current.GoToAsync($"{nameof(DictionaryPage)}?{nameof(DictionaryViewModel.ChapterTitle)}={title}&{nameof(DictionaryViewModel.LessonExplication)}={explication}&{nameof(DictionaryViewModel.Level)}={Level}&{nameof(DictionaryViewModel.Chapter)}={Chapter}");
                     break;
-                case 5:  // Verben
+                case (int)Global.Modul.Verbs:
                     await Shell.Current.GoToAsync($"{nameof(VerbsPage)}?{nameof(VerbsViewModel.ChapterTitle)}={title}&{nameof(VerbsViewModel.LessonExplication)}={explication}&{nameof(VerbsViewModel.Level)}={Level}&{nameof(VerbsViewModel.Chapter)}={Chapter}");
                     break;
-                case 6:  // Erkennung
+                case (int)Global.Modul.Recognize:
                     await Shell.Current.GoToAsync($"{nameof(RecognizePage)}?{nameof(RecognizeViewModel.ChapterTitle)}={title}&{nameof(RecognizeViewModel.LessonExplication)}={explication}&{nameof(RecognizeViewModel.Level)}={Level}&{nameof(RecognizeViewModel.Chapter)}={Chapter}");
                     break;
-                case 7:  // Sätze
+                case (int)Global.Modul.Sentence:
                     await Shell.Current.GoToAsync($"{nameof(SentencePage)}?{nameof(SentenceViewModel.ChapterTitle)}={title}&{nameof(SentenceViewModel.LessonExplication)}={explication}&{nameof(SentenceViewModel.Level)}={Level}&{nameof(SentenceViewModel.Chapter)}={Chapter}");
                     break;
-                case 8:  // Sätze bilden
+                case (int)Global.Modul.MakeSentence:
                     await Shell.Current.GoToAsync($"{nameof(MakeSentencePage)}?{nameof(MakeSentenceViewModel.ChapterTitle)}={title}&{nameof(MakeSentenceViewModel.LessonExplication)}={explication}&{nameof(MakeSentenceViewModel.Level)}={Level}&{nameof(MakeSentenceViewModel.Chapter)}={Chapter}");
                     break;
-                case 9:  // Kombination
+                case (int)Global.Modul.Combine:
                     await Shell.Current.GoToAsync($"{nameof(CombinePage)}?{nameof(CombineViewModel.ChapterTitle)}={title}&{nameof(CombineViewModel.LessonExplication)}={explication}&{nameof(CombineViewModel.Level)}={Level}&{nameof(CombineViewModel.Chapter)}={Chapter}");
                     break;
-                // Ids 10 and 11 open the same page and differ only in the Model value.
-                case 11:  // Perfekt
+                // Both sentence exercises open the same page and differ only in the Model value.
+                case (int)Global.Modul.VerbSentence:
                     await Shell.Current.GoToAsync($"{nameof(VerbSentencePage)}?{nameof(VerbSentenceViewModel.ChapterTitle)}={title}&{nameof(VerbSentenceViewModel.LessonExplication)}={explication}&{nameof(VerbSentenceViewModel.Level)}={Level}&{nameof(VerbSentenceViewModel.Chapter)}={Chapter}&{nameof(VerbSentenceViewModel.Model)}={model}");
                     break;
-                case 10:  // Präsens
+                case (int)Global.Modul.GrammarSentence:
                     await Shell.Current.GoToAsync($"{nameof(VerbSentencePage)}?{nameof(VerbSentenceViewModel.ChapterTitle)}={title}&{nameof(VerbSentenceViewModel.LessonExplication)}={explication}&{nameof(VerbSentenceViewModel.Level)}={Level}&{nameof(VerbSentenceViewModel.Chapter)}={Chapter}&{nameof(VerbSentenceViewModel.Model)}={model}");
                     break;
-                case 12:  // Spelling
+                case (int)Global.Modul.Spelling:
                     await Shell.Current.GoToAsync($"{nameof(SpellingPage)}?{nameof(SpellingViewModel.Level)}={Level}&{nameof(SpellingViewModel.Chapter)}={Chapter}");
                     break;
-                case 13: // Story
+                case (int)Global.Modul.Story:
                     await Shell.Current.GoToAsync($"{nameof(StoryPage)}?{nameof(StoryViewModel.Level)}={Level}&{nameof(StoryViewModel.Chapter)}={Chapter}");
                     break;
                 default:

@@ -81,8 +81,8 @@ namespace Language.ViewModel;
     {
         Items.Clear();
         var items = await dataStoreDictionary.GetItemsAsync(Level, Chapter);
-        // When ProgramType is 2, this list replaces the chapter's list.
-        if (Global.ProgramType == 2)
+        // In the basic course, this list replaces the chapter's list.
+        if (Global.ProgramType == Global.Type.Basic)
             items = await dataStoreDictionary.GetItemsAsync(true);
         foreach (var item in items)
         {
