@@ -33,15 +33,15 @@ public partial class BasicViewModel : BaseViewModel
         {
             IsBusy = true;
 
-            var taskCall = await dataStoreBasic.GetItemsAsync(true);
+            var chapters = await dataStoreBasic.GetItemsAsync(true);
 
             // The list is cleared only after the store call succeeds, so a failed load keeps the
             // chapters already shown.
             if (Items.Count != 0)
                 Items.Clear();
 
-            foreach(var task in taskCall)
-                Items.Add(task);
+            foreach(var chapter in chapters)
+                Items.Add(chapter);
         }
         catch(Exception ex)
         {

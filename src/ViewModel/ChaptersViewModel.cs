@@ -46,13 +46,13 @@ public partial class ChaptersViewModel : BaseViewModel
             // The list is emptied before loading, so a failed load leaves it empty and shows the
             // error in an alert.
             Items.Clear();
-            var taskCall = await dataStoreChapters.GetItemsAsync(true);
-            foreach(var task in taskCall)
+            var chapters = await dataStoreChapters.GetItemsAsync(true);
+            foreach(var chapter in chapters)
             {
                 // Only chapters whose Level equals the selected level are kept; the store returns
                 // all levels.
-                if (task.Level == Level)
-                    Items.Add(task);
+                if (chapter.Level == Level)
+                    Items.Add(chapter);
             }
         }
         catch(Exception ex)

@@ -367,14 +367,14 @@ namespace Language.ViewModel
             {
                 i1 = rnd.Next(1, 7);
                 i2 = rnd.Next(1, 7);
-                var montemp = position[i1];
-                var romantemp = words[i1];
+                var positionTemp = position[i1];
+                var wordTemp = words[i1];
 
                 position[i1] = position[i2];
                 words[i1] = words[i2];
 
-                position[i2] = montemp;
-                words[i2] = romantemp;
+                position[i2] = positionTemp;
+                words[i2] = wordTemp;
 
             }
         }
@@ -454,7 +454,7 @@ namespace Language.ViewModel
         /// A value of 0 or anything outside 1 to 6 on either side leaves that side unchanged, so
         /// callers can update just one side by passing 0 for the other.
         /// </summary>
-        void SetWordStatus(int local, int foreig, string status)
+        void SetWordStatus(int local, int foreign, string status)
         {
             switch (local)
             {
@@ -477,7 +477,7 @@ namespace Language.ViewModel
                     StatusLoc6 = status;
                     break;
             }
-            switch (foreig)
+            switch (foreign)
             {
                 case 1:
                     StatusWord1 = status;

@@ -17,7 +17,7 @@ namespace Language.ViewModel
         string header;
         string content;
         string description;
-        string instruction;
+        string buttonDownload;
         string emaildescription;
         string commentemail;
         string titledescription;
@@ -34,7 +34,7 @@ namespace Language.ViewModel
 
         public string Header { get => header; set => SetProperty(ref header, value); }
         public string Content { get => content; set => SetProperty(ref content, value); }
-        public string ButtonDownload { get => instruction; set => SetProperty(ref instruction, value); }
+        public string ButtonDownload { get => buttonDownload; set => SetProperty(ref buttonDownload, value); }
         public string Description { get => description; set => SetProperty(ref description, value); }
         public string TitleDescription { get => titledescription; set => SetProperty(ref titledescription, value); }
         public string CommentTitle { get => commenttitle; set => SetProperty(ref commenttitle, value); }
@@ -76,9 +76,9 @@ namespace Language.ViewModel
             FillNamesList();
         }
 
-        ObservableCollection<ModelList> namesListObsv = new ObservableCollection<ModelList>();
+        ObservableCollection<ModelList> chapterListObsv = new ObservableCollection<ModelList>();
         ObservableCollection<ModelList> lessonListObsv = new ObservableCollection<ModelList>();
-        public ObservableCollection<ModelList> ChapterList => namesListObsv;
+        public ObservableCollection<ModelList> ChapterList => chapterListObsv;
         public ObservableCollection<ModelList> LessonList => lessonListObsv;
 
         public async Task FillNamesList()
@@ -86,7 +86,7 @@ namespace Language.ViewModel
             try
             {
                 foreach (var item in await GetChaptersAsync())
-                    namesListObsv.Add(item);
+                    chapterListObsv.Add(item);
                 foreach (var item in await GetLessonsAsync())
                     lessonListObsv.Add(item);
             }
@@ -103,8 +103,7 @@ namespace Language.ViewModel
                 var list = await dataStoreText.GetItemsAsync(false);
                 foreach (var item in list)
                 {
-                    var partid = item.PartId;
-                    if (partid == 6)
+                    if (item.PartId == 6)
                     {
                         Header = item.Title;
                         Content = item.Content;
@@ -163,7 +162,7 @@ namespace Language.ViewModel
             {
                 string _webPassword = "";
                 string thema = "";
-                string tempUsername = "";
+                string chapterAndLesson = "";
                 string userName = "<FTP_USER>";
                 _webPassword = "<FTP_PASSWORD>";
                 if (checkComment) thema = "Comment";
@@ -175,7 +174,7 @@ namespace Language.ViewModel
                 string path = Path.Combine(Global.DocumentFolder, name);
                 if (Global.ProgramType == 1)
                 {
-                    tempUsername = string.Format("Chapter:{0}\nLesson:{1}\n", BaseChapter?.Value, BaseLesson?.Value);
+                    chapterAndLesson = string.Format("Chapter:{0}\nLesson:{1}\n", BaseChapter?.Value, BaseLesson?.Value);
                 }
                 string text = string.Format("Date:{0}-{1}\nLanguage local {2} foreign {3}\nVersion program {4} database {5}\nType:{6}\nEmail:{7}\n{8}\nTitle:{9}\nComment:{10}\n",
                     DateTime.Now.ToShortDateString(),
@@ -186,7 +185,7 @@ namespace Language.ViewModel
                 Global.DatabaseVersion,
                 thema,
                 CommentEmail,
-                tempUsername,
+                chapterAndLesson,
                 commenttitle, comment);
                 File.AppendAllText(path, text);
                 using (var wc = new WebClient())

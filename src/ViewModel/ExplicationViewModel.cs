@@ -88,9 +88,9 @@ public partial class ExplicationViewModel : BaseViewModel
 			IsBusy = true;
             LevelDescription = Global.SectionLevel + " " + Level.ToString();
 
-            var itemsLesson = await dataStoreLessons.GetItemAsync(lesson);
-            LessonLocalExplication = itemsLesson.LocalExplication;
-            LessonForeignExplication = itemsLesson.ForeignExplication;
+            var lessonItem = await dataStoreLessons.GetItemAsync(lesson);
+            LessonLocalExplication = lessonItem.LocalExplication;
+            LessonForeignExplication = lessonItem.ForeignExplication;
 
             // If several chapters match, the last one wins; if none match, the previous chapter
             // texts stay as they were.

@@ -12,7 +12,7 @@ namespace Language.ViewModel
     {
         /// <summary>
         /// Injected through the constructor; GetItemsAsync reads the rule text and
-        /// LoadDictionayItems reads the vocabulary table.
+        /// LoadGrammarTableItems reads the grammar table.
         /// </summary>
         DataStoreGrammar dataStoreGrammar;
         DataStoreGrammarTable dataStoreGrammarTable;
@@ -60,7 +60,7 @@ namespace Language.ViewModel
                     GrammarContent = item.GrammarContent.Replace("#", "<br>");
                     SecondPart = item.SecondPart.Replace("#", "<br>");
                 }
-                LoadDictionayItems();
+                LoadGrammarTableItems();
             }
             catch (Exception ex)
             {
@@ -73,7 +73,7 @@ namespace Language.ViewModel
             }
         }
 
-        public async void LoadDictionayItems()
+        public async void LoadGrammarTableItems()
         {
             IsBusy = true;
 

@@ -71,7 +71,7 @@ public partial class MainViewModel : BaseViewModel
         Description = "local: " + Global.LocalLanguage + " foreign:" + Global.ForeignLanguage;
         VersionInformation = "Version program: " + Global.ProgramVersion + " database:" + Global.DatabaseVersion;
 
-        // Command-Objekt für das Öffnen der Webseite
+        // Opens the website.
         OpenWebCommand = new Command(async () => await Browser.OpenAsync("http://www.daldenia.example"));
     }
 

@@ -181,12 +181,12 @@ public partial class MakeSentenceViewModel : BaseViewModel
     /// Button captions and the title come from Global. Any failure here is written to the error
     /// file rather than thrown.
     /// </summary>
-    public MakeSentenceViewModel(DataStoreDictionary dataStoreDictionary, DataStoreSentence DataStoreSentence)
+    public MakeSentenceViewModel(DataStoreDictionary dataStoreDictionary, DataStoreSentence dataStoreSentence)
     {
         try
         {
             this.dataStoreDictionary = dataStoreDictionary;
-            this.dataStoreSentence = DataStoreSentence;
+            this.dataStoreSentence = dataStoreSentence;
             Title = Global.LessonMakeSentence;
             ButtonCheck = Global.Check;
             ButtonMenu = Global.Menu;
@@ -299,13 +299,13 @@ public partial class MakeSentenceViewModel : BaseViewModel
         Word15Visible = false;
         Word16Visible = false;
     }
-    public void FillSentence(string local, string foraign)
+    public void FillSentence(string local, string foreign)
     {
         try
         {
             SolutionCounter = 1;
             LocalSentence = local;
-            ForeignSentence = foraign;
+            ForeignSentence = foreign;
             Sentence = local;
             // Clearing the previous sentence's words lets Counter restart at button slot 0.
             WordItems.Clear();
@@ -335,7 +335,7 @@ public partial class MakeSentenceViewModel : BaseViewModel
     #endregion Method setup
 
     #region Method analyse sentence
-    public void AnalyseSentence(string local, string foraign)
+    public void AnalyseSentence(string local, string foreign)
     {
         try
         {
@@ -346,17 +346,17 @@ public partial class MakeSentenceViewModel : BaseViewModel
             // example, local "het huis" becomes 5 entries, so a 3-word foreign sentence still
             // finds a local entry at every index.
             local = local.ToLower() + " X Y Z";
-            var split1 = local.Split(' ');
+            var localWords = local.Split(' ');
             // A space is put after each apostrophe so an elided word splits into two buttons. For
             // example, "l'eau" becomes "l'" and "eau". ExecuteCheck splits the same way, so both
             // places must change together.
-            var split2 = foraign.ToLower().Replace("'", "' ").Split(' ');
-            for (int i = 0; i < split2.Length; i++)
+            var foreignWords = foreign.ToLower().Replace("'", "' ").Split(' ');
+            for (int i = 0; i < foreignWords.Length; i++)
             {
                 // A foreign word beyond the padded local words gets an empty local word.
-                var localWord = i < split1.Length ? split1[i] : "";
-                AddWord(i, localWord, split2[i]);
-                result += $" - L=[{localWord}] F=[{split2[i]}] ";
+                var localWord = i < localWords.Length ? localWords[i] : "";
+                AddWord(i, localWord, foreignWords[i]);
+                result += $" - L=[{localWord}] F=[{foreignWords[i]}] ";
             }
         }
         catch (Exception ex)
@@ -592,10 +592,9 @@ public partial class MakeSentenceViewModel : BaseViewModel
     [RelayCommand]
     public void ExecuteWord(object sender)
     {
-        object num = sender;
         // Once every solution slot is filled, a tap places nothing.
         if (SolutionCounter >= SolutionWords.Length) return;
-        var value = GetWordValue(Convert.ToInt32(num));
+        var value = GetWordValue(Convert.ToInt32(sender));
         SetSolutionWord(SolutionCounter, value, true);
         // After placing a word, SolutionCounter points at the next free solution slot.
         SolutionCounter++;
@@ -745,7 +744,7 @@ public partial class MakeSentenceViewModel : BaseViewModel
             // The expected words are lowercased and apostrophe-split exactly as in
             // AnalyseSentence, so a button's text can equal an expected word.
             var WordForeign = ForeignSentence.ToLower().Replace("'", "' ").Split(' ');
-            bool bResult = false;
+            bool wrong = false;
             // Every foreign word is compared in order with the placed word at the same position.
             // Any mismatch marks the answer wrong, and extra placed words beyond the sentence
             // length are not compared.
@@ -753,11 +752,11 @@ public partial class MakeSentenceViewModel : BaseViewModel
             {
                 if (SolutionWords[x + 1] != WordForeign[x])
                 {
-                    bResult = true;
+                    wrong = true;
                 }
             }
-            // bResult true means a mismatch, so the learner is shown the expected sentence.
-            Result = bResult ? Global.Wrong + " " + ForeignSentence : Global.Good;
+            // A mismatch shows the learner the expected sentence.
+            Result = wrong ? Global.Wrong + " " + ForeignSentence : Global.Good;
 
         }
         catch (Exception ex)

@@ -67,13 +67,12 @@ public partial class ManualViewModel : BaseViewModel
 
 			foreach(var item in models)
 			{
-				var order = item.Number;
 				// Stored content marks line breaks with "#", turned into newlines for display.
 				var content = item.Content.Replace("#", "\n");
 
 				// Each item's Number picks the manual section; numbers outside Global.Manual are
 				// ignored, and a repeated number overwrites the earlier item.
-				switch (order)
+				switch (item.Number)
 				{
 					case (int)Global.Manual.Intro :
 						IntroTitle = item.Title;

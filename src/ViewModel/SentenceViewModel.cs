@@ -71,15 +71,15 @@ public partial class SentenceViewModel : BaseViewModel
         ShowControl = true;
 
         Items = new ObservableCollection<Model.ModelSentence>();
-        // With ProgramType 2 the play and translate controls are hidden and the translation is
+        // In the basic course the play and translate controls are hidden and the translation is
         // shown at once.
-        if (Global.ProgramType == 2)
+        if (Global.ProgramType == Global.Type.Basic)
         {
             ShowControl = false;
         }
     }
 
-    private async Task GetAllWords()
+    private async Task GetAllSentences()
     {
         try
         {
@@ -120,7 +120,7 @@ public partial class SentenceViewModel : BaseViewModel
                 IndexSentence++;
             }
 
-            if (Global.ProgramType == 2)
+            if (Global.ProgramType == Global.Type.Basic)
             {
                 SentenceLocal = HiddenSentenceLocal;
             }
@@ -179,7 +179,7 @@ public partial class SentenceViewModel : BaseViewModel
         // Navigation can set Chapter to 0; nothing is loaded then.
         if (Chapter != 0)
         {
-            await GetAllWords();
+            await GetAllSentences();
             FillData();
         }
 

@@ -157,8 +157,7 @@ public partial class StoryViewModel : BaseViewModel
             Comment = Global.Translate + " " + word + " = " + data.Local;
             // The pronunciation file is looked up by the cleaned word plus ".wav", so audio only
             // plays for words found in the dictionary.
-            string sword = word + ".wav";
-            await PlaySound(sword);
+            await PlaySound(word + ".wav");
         }
     }
 

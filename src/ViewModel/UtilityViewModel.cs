@@ -95,12 +95,10 @@ public partial class UtilityViewModel : BaseViewModel
         string inf = "Deleting<br>";
         try
         {
-            string SearchFolder = Global.DownloadFolder;
             // The download folder is cleared before the document folder. An exception in the
             // first skips the second and is shown in an alert.
-            inf += DeleteFiles(SearchFolder);
-            SearchFolder = Global.DocumentFolder;
-            inf += DeleteFiles(SearchFolder);
+            inf += DeleteFiles(Global.DownloadFolder);
+            inf += DeleteFiles(Global.DocumentFolder);
         }
         catch (Exception e)
         {

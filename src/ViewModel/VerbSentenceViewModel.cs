@@ -145,12 +145,12 @@ namespace Language.ViewModel
 			try
 			{
 				Items.Clear();
-				var Tmp = await dataStoreVerbSentence.GetItemsAsync(level,chapter);
-				foreach (var s in Tmp)
+				var sentences = await dataStoreVerbSentence.GetItemsAsync(level,chapter);
+				foreach (var s in sentences)
 				{
 					Items.Add(s);
 				}
-				maxSent = Tmp.Count();
+				maxSent = sentences.Count();
 			}
 			catch (Exception e)
 			{
@@ -184,7 +184,6 @@ namespace Language.ViewModel
 		{
 			try
 			{
-				string Tmp = "";
 				if (maxSent < 1)
 				{
 					return;
@@ -196,9 +195,7 @@ namespace Language.ViewModel
 					int i = rndVerbs.Next(0, maxSent);
 					var Item = Items[i];
 					string pronoun = "";
-					ModelVerbs Verbs = new ModelVerbs();
-					string foreignname = Item.VerbNumber.ToString();
-					Verbs = await this.dataStoreVerbs.GetItemAsync(Item.VerbNumber);
+					ModelVerbs Verbs = await this.dataStoreVerbs.GetItemAsync(Item.VerbNumber);
 					// When the verb lookup returns null, the line is skipped: it keeps its
 					// previous text and Answers[j] keeps the answer from an earlier round.
 					if (Verbs != null)
@@ -206,7 +203,6 @@ namespace Language.ViewModel
 						// VerbNumbers is indexed by the line number (1 to 4), which lets the help
 						// command look up the verb for the line the learner tapped.
 						VerbNumbers[j] = Verbs.Id;
-						foreignname = Verbs.ForeignName;
 						Item.VerbName = Verbs.ForeignName;
 						if (string.IsNullOrEmpty(Item.Pronoun))
 						{
@@ -256,7 +252,7 @@ namespace Language.ViewModel
 					
 					}
 				}
-				DebugInformation = Tmp;
+				DebugInformation = "";
 			}
 			catch (Exception e)
 			{
@@ -268,7 +264,6 @@ namespace Language.ViewModel
 		{
 			try
 			{
-				string Tmp = "";
 				if (maxSent < 1)
 				{
 					return;
@@ -282,7 +277,7 @@ namespace Language.ViewModel
 					DisplaySentence(j, Item);
 					Answers[j] = Item.Answer;
 				}
-				DebugInformation = Tmp;
+				DebugInformation = "";
 			}
 			catch (Exception e)
 			{
@@ -298,8 +293,8 @@ namespace Language.ViewModel
 				Title = Global.LessonGrammarSentence;
 				Items.Clear();
 				counter = 0;
-				var Tmp = await dataStoreGrammarSentence.GetItemsAsync(Level, Chapter);
-				foreach (var s in Tmp)
+				var sentences = await dataStoreGrammarSentence.GetItemsAsync(Level, Chapter);
+				foreach (var s in sentences)
 				{
 					ModelVerbSentence v = new ModelVerbSentence();
 					v.Sentence = s.Sentence;
@@ -307,7 +302,7 @@ namespace Language.ViewModel
 					v.VerbName = s.Brackets;
 					this.Items.Add(v);
 				}
-				maxSent = Tmp.Count();
+				maxSent = sentences.Count();
 				foreach (var s in Items)
 				{
 					string answer = s.Answer.ToLower();
@@ -324,11 +319,11 @@ namespace Language.ViewModel
 				// the foreign article is the answer and the local article plus word is the hint.
 				// Words without a foreign article are dropped, so maxSent counts only the kept
 				// items.
-				if (Tmp.Count() == 0)
+				if (sentences.Count() == 0)
 				{
-					var Tmp1 = await dataStoreDictionary.GetItemsAsync(Level, Chapter);
+					var words = await dataStoreDictionary.GetItemsAsync(Level, Chapter);
 					
-					foreach (var s in Tmp1)
+					foreach (var s in words)
 					{
 						ModelVerbSentence v = new ModelVerbSentence();
 						v.Answer = s.ForeignArticle;
@@ -435,10 +430,10 @@ namespace Language.ViewModel
 			{
 				int check = 0;
 				bool error = false;
-				var Kleur = Microsoft.Maui.Graphics.Colors.Black;
+				var color = Microsoft.Maui.Graphics.Colors.Black;
 				if (Global.ApplicationTheme == AppTheme.Dark)
 				{
-					Kleur = Microsoft.Maui.Graphics.Colors.White;
+					color = Microsoft.Maui.Graphics.Colors.White;
 				}
 				// The solution shows from the fifth check onward, since counter starts at 0 and is
 				// raised after each check. Next clears visiblesolution for a new round.
@@ -460,7 +455,7 @@ namespace Language.ViewModel
 							// partly correct (orange), and any other value for wrong (red). For 3
 							// the input is replaced by "??".
 							check = Global.CheckStrings(Line1Text, answer);
-							if (check == 0) { Line1Color = Kleur; }
+							if (check == 0) { Line1Color = color; }
 							else if (check == 1) { Line1Color = Microsoft.Maui.Graphics.Colors.Orange; }
 							else { if (check == 3) { Line1Text = "??"; } Line1Color = Microsoft.Maui.Graphics.Colors.Red; error = true; }
 							// When the solution is visible, both orange and red lines are
@@ -476,7 +471,7 @@ namespace Language.ViewModel
 							break;
 						case 2:
 							check = Global.CheckStrings(Line2Text, answer);
-							if (check == 0) { Line2Color = Kleur; }
+							if (check == 0) { Line2Color = color; }
 							else if (check == 1) { Line2Color = Microsoft.Maui.Graphics.Colors.Orange; }
 							else { if (check == 3) { Line2Text = "??"; } Line2Color = Microsoft.Maui.Graphics.Colors.Red; error = true; }
 							if (check != 0)
@@ -490,7 +485,7 @@ namespace Language.ViewModel
 							break;
 						case 3:
 							check = Global.CheckStrings(Line3Text, answer);
-							if (check == 0) { Line3Color = Kleur; }
+							if (check == 0) { Line3Color = color; }
 							else if (check == 1) { Line3Color = Microsoft.Maui.Graphics.Colors.Orange; }
 							else { if (check == 3) { Line3Text = "??"; } Line3Color = Microsoft.Maui.Graphics.Colors.Red; error = true; }
 							if (check != 0)
@@ -504,7 +499,7 @@ namespace Language.ViewModel
 							break;
 						case 4:
 							check = Global.CheckStrings(Line4Text, answer);
-							if (check == 0) { Line4Color = Kleur; }
+							if (check == 0) { Line4Color = color; }
 							else if (check == 1) { Line4Color = Microsoft.Maui.Graphics.Colors.Orange; }
 							else { if (check == 3) { Line4Text = "??"; } Line4Color = Microsoft.Maui.Graphics.Colors.Red; error = true; }
 							if (check != 0)
@@ -524,7 +519,7 @@ namespace Language.ViewModel
 							break;
 						case 6:
 							check = Global.CheckStrings(Line6Text, answer);
-							if (check == 0) { Line6Color = Kleur; }
+							if (check == 0) { Line6Color = color; }
 							else if (check == 1) { Line6Color = Microsoft.Maui.Graphics.Colors.Orange; }
 							else { if (check == 3) { Line6Text = "??"; } Line6Color = Microsoft.Maui.Graphics.Colors.Red; error = true; }
 							if (check != 0)
@@ -538,7 +533,7 @@ namespace Language.ViewModel
 							break;
 						case 7:
 							check = Global.CheckStrings(Line7Text, answer);
-							if (check == 0) { Line7Color = Kleur; }
+							if (check == 0) { Line7Color = color; }
 							else if (check == 1) { Line7Color = Microsoft.Maui.Graphics.Colors.Orange; }
 							else { if (check == 3) { Line7Text = "??"; } Line7Color = Microsoft.Maui.Graphics.Colors.Red; error = true; }
 							if (check != 0)
@@ -552,7 +547,7 @@ namespace Language.ViewModel
 							break;
 						case 8:
 							check = Global.CheckStrings(Line8Text, answer);
-							if (check == 0) { Line8Color = Kleur; }
+							if (check == 0) { Line8Color = color; }
 							else if (check == 1) { Line8Color = Microsoft.Maui.Graphics.Colors.Orange; }
 							else { if (check == 3) { Line8Text = "??"; } Line8Color = Microsoft.Maui.Graphics.Colors.Red; error = true; }
 							if (check != 0)
@@ -594,12 +589,12 @@ namespace Language.ViewModel
 			// of tries before solutions appear.
 			counter = 0;
 			visiblesolution = false;
-			if (this.Model == 11)
+			if (this.Model == (int)Global.Modul.VerbSentence)
 			{
 				
 				DisplayAllSentences();
 			}
-			else if (this.Model == 10)
+			else if (this.Model == (int)Global.Modul.GrammarSentence)
 			{
 				DisplayAllGrammarSentences();
 			}
@@ -611,8 +606,7 @@ namespace Language.ViewModel
 			// para is the line number passed by the view. Convert.ToInt32 throws for non-numeric
 			// text, and there is no try/catch in this command.
 			int nr = System.Convert.ToInt32(para);
-			ModelVerbs Verb = new ModelVerbs();
-			Verb = await dataStoreVerbs.GetItemAsync(VerbNumbers[nr]);
+			ModelVerbs Verb = await dataStoreVerbs.GetItemAsync(VerbNumbers[nr]);
 			if (Verb != null)
 			{
 				string[] actionButtons = new string[]
@@ -624,31 +618,31 @@ namespace Language.ViewModel
 					Global.Pronoun5+" "+Verb.ForeignPresent5,
 					Global.Pronoun6+" "+Verb.ForeignPresent6
 				};
-				var tmp = await Shell.Current.DisplayActionSheet("Verb conjugation", null, null, actionButtons);
-				if (!string.IsNullOrEmpty(tmp))
+				var choice = await Shell.Current.DisplayActionSheet("Verb conjugation", null, null, actionButtons);
+				if (!string.IsNullOrEmpty(choice))
 				{
 					// The chosen entry is "pronoun form": its place in the list gives the conjugated
 					// form, also when the pronoun or the form contains spaces.
-					tmp = new[] { Verb.ForeignPresent1, Verb.ForeignPresent2, Verb.ForeignPresent3, Verb.ForeignPresent4, Verb.ForeignPresent5, Verb.ForeignPresent6 }[Array.IndexOf(actionButtons, tmp)];
+					choice = new[] { Verb.ForeignPresent1, Verb.ForeignPresent2, Verb.ForeignPresent3, Verb.ForeignPresent4, Verb.ForeignPresent5, Verb.ForeignPresent6 }[Array.IndexOf(actionButtons, choice)];
 					switch (nr)
 					{
 						case 1:
-							Line1Text = tmp;
+							Line1Text = choice;
 							break;
 						case 2:
-							Line2Text = tmp;
+							Line2Text = choice;
 							break;
 						case 3:
-							Line3Text = tmp;
+							Line3Text = choice;
 							break;
 						case 4:
-							Line4Text = tmp;
+							Line4Text = choice;
 							break;
 						case 5:
-							Line5Text = tmp;
+							Line5Text = choice;
 							break;
 						case 6:
-							Line6Text = tmp;
+							Line6Text = choice;
 							break;
 						default:
 							break;
@@ -658,19 +652,19 @@ namespace Language.ViewModel
 		}
 
 		/// <summary>
-		/// Model selects the exercise: 11 means verb conjugation sentences with the help button
-		/// shown, 10 means grammar sentences. Other values load nothing.
+		/// Model selects the exercise: VerbSentence means verb conjugation sentences with the help
+		/// button shown, GrammarSentence means grammar sentences. Other values load nothing.
 		/// </summary>
 		async partial void OnModelChanged(int value)
 		{
-			if (this.Model == 11)
+			if (this.Model == (int)Global.Modul.VerbSentence)
 			{
 				// The sentences are loaded before they are shown.
 				await GetAllSentence();
 				DisplayAllSentences();
 				HelpVisible = true;
 			}
-			else if (this.Model == 10)
+			else if (this.Model == (int)Global.Modul.GrammarSentence)
 			{
 				await GetAllGrammarSentence();
 				DisplayAllGrammarSentences();

@@ -132,7 +132,6 @@ public partial class VerbsViewModel : BaseViewModel
             ButtonMenu = Global.Menu;
             ButtonNext = Global.Next;
             rnd = new Random();
-            ModelLessonVerb modellessonverb = new();
         }
         catch (Exception ex)
         {
@@ -189,22 +188,21 @@ public partial class VerbsViewModel : BaseViewModel
             Pronoun4 = Global.Pronoun4;
             Pronoun5 = Global.Pronoun5;
             Pronoun6 = Global.Pronoun6;
-            ModelVerbs x = new();
-            x = await dataStoreVerbs.GetItemAsync(verbnumber);
-            LocalName = x.LocalName;
-            VerbName = x.ForeignName;
-            VerbType = x.ForeignType;
+            ModelVerbs verb = await dataStoreVerbs.GetItemAsync(verbnumber);
+            LocalName = verb.LocalName;
+            VerbName = verb.ForeignName;
+            VerbType = verb.ForeignType;
 
-            Present1 = x.ForeignPresent1;
-            Present2 = x.ForeignPresent2;
-            Present3 = x.ForeignPresent3;
-            Present4 = x.ForeignPresent4;
-            Present5 = x.ForeignPresent5;
-            Present6 = x.ForeignPresent6;
+            Present1 = verb.ForeignPresent1;
+            Present2 = verb.ForeignPresent2;
+            Present3 = verb.ForeignPresent3;
+            Present4 = verb.ForeignPresent4;
+            Present5 = verb.ForeignPresent5;
+            Present6 = verb.ForeignPresent6;
 
             // This passes the fetched record itself, so the sentences use the same forms that were
             // just shown.
-            GetVerbSentence(x);
+            GetVerbSentence(verb);
         }
         catch (Exception ex)
         {
@@ -220,8 +218,6 @@ public partial class VerbsViewModel : BaseViewModel
             string pronoun = "";
             string conjugation = "";
             string sentence = "";
-            ObservableCollection<ModelVerbSentence> collection = [];
-            collection.Clear();
             // Sentences are matched to the verb by its foreign name, not by its number.
             var query = await dataStoreVerbSentence.GetItemsAsync(verb.ForeignName);
             foreach (var s in query)
