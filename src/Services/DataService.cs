@@ -132,21 +132,21 @@ public class DataService
             {
                 switch (s.Id)
                 {
-                    case 1: Global.LessonExplication = s.Local; break;
-                    case 2: Global.LessonPronunciation = s.Local; break;
-                    case 3: Global.LessonGrammar = s.Local; break;
-                    case 4: Global.LessonDictionary = s.Local; break;
-                    case 5: Global.LessonVerbs = s.Local; break;
-                    case 6: Global.LessonRecognize = s.Local; break;
-                    case 7: Global.LessonSentence = s.Local; break;
-                    case 8: Global.LessonMakeSentence = s.Local; break;
-                    case 9: Global.LessonCombine = s.Local; break;
+                    case (int)Global.Modul.Explication: Global.LessonExplication = s.Local; break;
+                    case (int)Global.Modul.Pronunciation: Global.LessonPronunciation = s.Local; break;
+                    case (int)Global.Modul.Grammar: Global.LessonGrammar = s.Local; break;
+                    case (int)Global.Modul.Dictionary: Global.LessonDictionary = s.Local; break;
+                    case (int)Global.Modul.Verbs: Global.LessonVerbs = s.Local; break;
+                    case (int)Global.Modul.Recognize: Global.LessonRecognize = s.Local; break;
+                    case (int)Global.Modul.Sentence: Global.LessonSentence = s.Local; break;
+                    case (int)Global.Modul.MakeSentence: Global.LessonMakeSentence = s.Local; break;
+                    case (int)Global.Modul.Combine: Global.LessonCombine = s.Local; break;
                     // The case order does not matter; each lesson id maps to one field, and ids
-                    // outside 1 to 13 are ignored.
-                    case 11: Global.LessonVerbSentence = s.Local; break;
-                    case 10: Global.LessonGrammarSentence = s.Local; break;
-                    case 12: Global.LessonSpelling = s.Local; break;
-                    case 13: Global.LessonStory = s.Local; break;
+                    // outside Global.Modul are ignored.
+                    case (int)Global.Modul.VerbSentence: Global.LessonVerbSentence = s.Local; break;
+                    case (int)Global.Modul.GrammarSentence: Global.LessonGrammarSentence = s.Local; break;
+                    case (int)Global.Modul.Spelling: Global.LessonSpelling = s.Local; break;
+                    case (int)Global.Modul.Story: Global.LessonStory = s.Local; break;
                 }
             }
         }
