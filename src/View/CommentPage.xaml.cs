@@ -10,7 +10,7 @@ namespace Language.View;
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class CommentPage : ContentPage
 {
-    // Crear un nuevo formulario sobre el correo
+    // The form for a comment, sent to the makers by upload.
     public CommentPage(CommentViewModel viewModel)
     {
         // Builds the XAML controls before they receive the binding context.

@@ -4,15 +4,11 @@ using Microsoft.Maui.Layouts;
 
 namespace Language.View;
 
-[Microsoft.Maui.Controls.Xaml.XamlFilePathAttribute("View\\VerbSentencePage.xaml")]
-[Microsoft.Maui.Controls.Xaml.XamlCompilationAttribute(Microsoft.Maui.Controls.Xaml.XamlCompilationOptions.Compile)]
 public partial class VerbSentencePage : Microsoft.Maui.Controls.ContentPage
 {
-    [System.CodeDom.Compiler.GeneratedCode("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
-    private Label lbl;
+    private Label instructionLabel;
 
-    [System.Diagnostics.CodeAnalysis.MemberNotNull("lbl")]
-    [System.CodeDom.Compiler.GeneratedCode("Microsoft.Maui.Controls.SourceGen", "1.0.0.0")]
+    [System.Diagnostics.CodeAnalysis.MemberNotNull(nameof(instructionLabel))]
     private void InitializeComponent()
     {
         Style FindStyle(string key) =>
@@ -51,7 +47,7 @@ public partial class VerbSentencePage : Microsoft.Maui.Controls.ContentPage
 
         AddHeaderLabel("ChapterTitle", 0);
         AddHeaderLabel("LessonExplication", 1);
-        lbl = AddHeaderLabel("Instruction", 2);
+        instructionLabel = AddHeaderLabel("Instruction", 2);
 
         void AddSentenceLine(int row, int number, string helpVisiblePath)
         {

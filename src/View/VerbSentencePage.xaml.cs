@@ -10,7 +10,7 @@ public partial class VerbSentencePage : ContentPage
     public VerbSentencePage(VerbSentenceViewModel viewModel)
     {
         InitializeComponent();
-        // Set after InitializeComponent so XAML bindings resolve against this view model.
+        // Set after InitializeComponent so the layout's bindings resolve against this view model.
         BindingContext = viewModel;
     }
 }
