@@ -6,7 +6,7 @@ namespace Language
 {
     /// <summary>
     /// The activity's attribute, with the SingleTask launch mode that OnNewIntent relies on, is in
-    /// MainActivity.2.cs.
+    /// MainActivity.Lifecycle.cs.
     /// </summary>
     public partial class MainActivity : MauiAppCompatActivity
     {

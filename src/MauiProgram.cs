@@ -74,7 +74,7 @@ namespace Language
             builder.Services.AddSingleton<Services.DataStoreVerbs>();
             builder.Services.AddSingleton<Services.DataStoreVerbSentence>();
 #if ANDROID
-            builder.ConfigureMauiHandlers(handlers => handlers.AddHandler<Entry, Platforms.Android.JapaneseEntryHandler2>());
+            builder.ConfigureMauiHandlers(handlers => handlers.AddHandler<Entry, Platforms.Android.CenteredEntryHandler>());
             Services.Global.DownloadFolderName = $"/storage/emulated/0/download/";
 #endif
 #if IOS

@@ -12,7 +12,7 @@ namespace Language.Utils {
     /// Text or HorizontalOptions handling cannot undo them.
     /// </summary>
     public class Mapper {
-        public static PropertyMapper<Entry, EntryHandler> JapanesePropertyMapper =
+        public static PropertyMapper<Entry, EntryHandler> CenteredEntryPropertyMapper =
          new PropertyMapper<Entry, EntryHandler>(EntryHandler.Mapper) {
              [nameof(Entry.Text)] = (h, e) => {
                  var platform = h.PlatformView;

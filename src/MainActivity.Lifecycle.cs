@@ -23,10 +23,10 @@ public partial class MainActivity : MauiAppCompatActivity {
     protected override void OnCreate(Bundle savedInstanceState) {
         base.OnCreate(savedInstanceState);
         
-        // Laisser l'UI passer derrière les barres système (mode Edge to Edge)
+        // Lets the UI run behind the system bars (edge to edge).
         WindowCompat.SetDecorFitsSystemWindows(Window, false);
         
-        // Définir la couleur de la barre de navigation et le style
+        // Sets the navigation bar's colour and style.
         Window.SetNavigationBarColor(Android.Graphics.Color.Transparent);
         Window.ClearFlags(WindowManagerFlags.LayoutNoLimits);
         Window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);

@@ -10,11 +10,11 @@ using Language.Utils;
 
 namespace Language.Platforms.Android {
     /// <summary>
-    /// Android editor for Entry fields; the Japanese mapper is passed to the base so its Text and
-    /// HorizontalOptions entries replace the default ones.
+    /// Android editor for Entry fields; the centred-entry mapper is passed to the base so its Text
+    /// and HorizontalOptions entries replace the default ones.
     /// </summary>
-    internal class JapaneseEntryHandler2 : EntryHandler {
-        public JapaneseEntryHandler2() : base(Language.Utils.Mapper.JapanesePropertyMapper) {
+    internal class CenteredEntryHandler : EntryHandler {
+        public CenteredEntryHandler() : base(Language.Utils.Mapper.CenteredEntryPropertyMapper) {
 
         }
 
@@ -38,7 +38,7 @@ namespace Language.Platforms.Android {
                 view.FontFeatureSettings = "hinting on";
             }
             
-            // Forcer la mise à jour immédiate après création pour éviter le reset au premier clic
+            // Forces a layout right after creation, so the first tap does not reset the editor.
             view.ViewTreeObserver?.AddOnGlobalLayoutListener(new GlobalLayoutListener(view));
 
             return view;
