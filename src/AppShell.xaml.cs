@@ -33,9 +33,9 @@ public partial class AppShell : Shell
 		// Menu titles are read from Services.Global after InitializeComponent, which replaces the
 		// fixed XAML titles.
 		menuIntroduction.Title = Services.Global.Introduction;
-		// ProgramType 2 swaps the three numbered levels for the basic level and manual; any other
-		// value shows levels 1-3 and hides those two items.
-		if (Services.Global.ProgramType == 2)
+		// The basic course swaps the three numbered levels for the basic level and manual; any other
+		// program type shows levels 1-3 and hides those two items.
+		if (Services.Global.ProgramType == Services.Global.Type.Basic)
 		{
 			menuLevel1.IsVisible = false;
 			menuLevel2.IsVisible = false;
