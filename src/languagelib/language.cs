@@ -20,7 +20,6 @@ namespace languagelib
 		public static string GetStringLeft(string isz,char icSplit)
 		{
 			string szRet="";
-			System.Text.StringBuilder sb=new System.Text.StringBuilder(isz);
 			for(int i=0;i<isz.Length;i++)
 			{
 				if( isz[i] == icSplit)

@@ -1170,7 +1170,7 @@ namespace Selmetra.Thermography.SmartView.Base.Language
         {
             // The shared dictionary is returned directly, keyed by language code.
             // GetLanguageFromLanguageName searches its values.
-            get { return Default.lagnuageNames; }
+            get { return Default.languageNames; }
         }
 
         /// <summary>
@@ -1182,7 +1182,7 @@ namespace Selmetra.Thermography.SmartView.Base.Language
         {
             // This is a linear scan that uses exact, case-sensitive ordinal equality. If two codes
             // share the same display name, the first one enumerated wins. No match returns null.
-            foreach (System.Collections.Generic.KeyValuePair<string, string> kvp in Default.lagnuageNames)
+            foreach (System.Collections.Generic.KeyValuePair<string, string> kvp in Default.languageNames)
             {
                 if (kvp.Value == languageName)
                 {

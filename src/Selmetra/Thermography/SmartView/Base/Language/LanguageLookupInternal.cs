@@ -26,7 +26,7 @@ namespace Selmetra.Thermography.SmartView.Base.Language
         /// <summary>
         /// Maps each language code to the text of its LANGUAGE_NAME_TAG phrase.
         /// </summary>
-        public Dictionary < string, string > lagnuageNames = new Dictionary < string, string > ();
+        public Dictionary < string, string > languageNames = new Dictionary < string, string > ();
 
         public LanguageLookupInternal (string xmlFileToLoad)
         {
@@ -93,7 +93,7 @@ namespace Selmetra.Thermography.SmartView.Base.Language
             foreach (string l in languages) {
                 // Every language must have a LANGUAGE_NAME_TAG phrase, or this indexer throws
                 // KeyNotFoundException.
-                lagnuageNames.Add (l, translator  [l]  ["LANGUAGE_NAME_TAG"]);
+                languageNames.Add (l, translator  [l]  ["LANGUAGE_NAME_TAG"]);
             }
         }  
     }
@@ -101,7 +101,7 @@ namespace Selmetra.Thermography.SmartView.Base.Language
     [TestFixture]
     public class LanguageLookupFixture
     {
-        #region check for issues with translated dictory tags
+        #region check for issues with translated dictionary tags
 
         [Test]
         public void AreThereReportingTranslationsThatHaveUnsupportedCharacters ()
